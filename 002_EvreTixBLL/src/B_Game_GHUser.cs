@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using EvreTix.Model;
 namespace EvreTix.BLL
 {

@@ -1,8 +1,5 @@
 using System.Data;
 using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using EvreTix.Model;
 namespace EvreTix.BLL
 {

@@ -1,7 +1,4 @@
 using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using EvreTix.Model;
 namespace EvreTix.BLL
 {

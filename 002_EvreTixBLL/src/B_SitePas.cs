@@ -1,5 +1,4 @@
 using System.Data;
-using System.Web.SessionState;
 using EvreTix.Common;
 namespace EvreTix.BLL
 {

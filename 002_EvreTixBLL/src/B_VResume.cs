@@ -1,12 +1,6 @@
 using System.Data;
 using System.Net.Security;
 using System.Web;
-using System.Web.Caching;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
 using EvreTix.SQLDAL;
 using EvreTix.Common;
 using EvreTix.Model.Content;

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Web;
-using System.Web.SessionState;
 
 using EvreTix.Common;
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using EvreTix.IDAL;
 using EvreTix.Model;
 using System.Web;
-using System.Web.Security;
 using EvreTix.Common;
 namespace EvreTix.SQLDAL
 {

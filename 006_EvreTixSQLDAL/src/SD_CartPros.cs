@@ -2,11 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
 using EvreTix.Model;
 using EvreTix.Common;
 namespace EvreTix.SQLDAL

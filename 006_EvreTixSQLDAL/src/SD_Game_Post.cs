@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using System.Data.Sql;
 using EvreTix.IDAL;
 using EvreTix.Common;

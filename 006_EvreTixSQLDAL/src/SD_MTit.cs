@@ -1,11 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
 using EvreTix.IDAL;
 using EvreTix.Model;
 using EvreTix.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Web.UI.WebControls;
 using EvreTix.Common;
 using EvreTix.IDAL;
 using EvreTix.Model;

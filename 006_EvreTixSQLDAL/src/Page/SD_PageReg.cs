@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using System.Web.Security;
 using EvreTix.IDAL;
 using EvreTix.Common;
 using EvreTix.Model;

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
-using NPOI.SS.Formula.Functions;
-using Org.BouncyCastle.Asn1.Tsp;
 using System.ComponentModel;
-using Tesseract;
 using EvreTix.BLL.Helper;
 
 namespace EvreTix.Components.OCR

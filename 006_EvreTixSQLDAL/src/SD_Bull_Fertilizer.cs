@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using EvreTix.IDAL;
-using EvreTix.SQLDAL.SQL;
 using EvreTix.Common;
 
 namespace EvreTix.SQLDAL

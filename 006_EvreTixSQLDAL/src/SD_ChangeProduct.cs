@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using EvreTix.Common;
 using EvreTix.IDAL;
 using EvreTix.Model;
-using EvreTix.ZLEnum;
 namespace EvreTix.SQLDAL
 {
     public class SD_ChangeProduct : EvreTix.IDAL.ID_ChangeProduct

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using EvreTix.IDAL;
-using EvreTix.SQLDAL.SQL;
 using EvreTix.Common;
 
 /*

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using EvreTix.IDAL;
 using EvreTix.Common;
 using EvreTix.Model;
-using EvreTix.ZLEnum;
 
 namespace EvreTix.SQLDAL
 {

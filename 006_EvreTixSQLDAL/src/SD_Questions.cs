@@ -217,7 +217,7 @@ namespace EvreTix.SQLDAL
         public string GetClassIDstr(int Cid)
         {
             string str = Cid.ToString();
-            SD_Questions_Class myCss = new SD_Questions_Class();
+            SD_Exam_Class myCss = new SD_Exam_Class();
             DataTable dt = myCss.GetSelectByC_ClassId(Cid);
             for (int i = 0; i < dt.Rows.Count; i++)
             {

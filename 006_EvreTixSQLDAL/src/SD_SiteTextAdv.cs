@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using EvreTix.IDAL;
 using EvreTix.Model;
 using EvreTix.Common;
-using EvreTix.ZLEnum;
 namespace EvreTix.SQLDAL
 {
     public class SD_SiteTextAdv : ID_SiteTextAdv

@@ -6,7 +6,6 @@ using System.Data.Common;
 using EvreTix.Common;
 using EvreTix.IDAL;
 using EvreTix.Model;
-using EvreTix.SQLDAL.SQL;
 namespace EvreTix.SQLDAL
 {
     /// <summary>

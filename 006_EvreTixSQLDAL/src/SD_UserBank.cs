@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using EvreTix.Common;
 using EvreTix.IDAL;
 using EvreTix.Model;
-using EvreTix.SQLDAL.SQL;
 namespace EvreTix.SQLDAL
 {
 	/// <summary>

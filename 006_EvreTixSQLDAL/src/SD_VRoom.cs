@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using EvreTix.Model;
 using EvreTix.Common;
 using EvreTix.IDAL;
-using EvreTix.ZLEnum;
 namespace EvreTix.SQLDAL
 {
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using EvreTix.IDAL.User;
 using EvreTix.Model.User;
-using EvreTix.SQLDAL.SQL;
 
 namespace EvreTix.SQLDAL.User
 {

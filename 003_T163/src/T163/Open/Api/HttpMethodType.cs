@@ -1,0 +1,11 @@
+namespace T163.Open.Api
+{
+    /// <summary>
+    /// HTTP请求的方式
+    /// </summary>
+    enum HttpMethodType
+    {
+        Get,
+        Post
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EvreTix.Model
+{
+    [Serializable]
+    public class M_SNum
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using EvreTix.Model;
+
+namespace EvreTix.IDAL
+{
+    public interface ID_Zone_MusicAlbums
+    {
+        int GetInsert(EvreTix.Model.M_Zone_MusicAlbums zonemusicalbums);
+        bool GetUpdate(EvreTix.Model.M_Zone_MusicAlbums zonemusicalbums);
+        bool DeleteByGroupID(int ID);
+        EvreTix.Model.M_Zone_MusicAlbums GetSelect(int ID);
+        DataTable Select_All();
+        DataTable SelectWhere(string select, string where, string order);
+    }
+}

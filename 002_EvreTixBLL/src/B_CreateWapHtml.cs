@@ -29,7 +29,7 @@ namespace EvreTix.BLL
             {
                 SiteUrl = SiteUrl.Substring(0, SiteUrl.Length - 1);
             }
-            if (SiteUrl.LastIndexOf('\\') > -1)
+            if (SiteUrl.EndsWith("\\"))
             {
                 SiteUrl = SiteUrl.Substring(0, SiteUrl.Length - 1);
             }

@@ -449,7 +449,7 @@ namespace EvreTix.BLL
                     string lin = "";
                     if (user != null)
                     {
-                        EvreTix.Model.M_Microb mb = bll.GetSelect(user.UserID);
+                        EvreTix.Model.M_Microb mb = bll.GetSelectUserid(user.UserID);
                         if (mb != null && mb.id > 0)
                         {
                             if (mb.CommentPrivacy == 0) //无评论人设置,所有单击均可评论

@@ -280,6 +280,7 @@ namespace EvreTix.BLL
                     urlR.LookFor = "http://" + domain + "\\." + SiteConfig.SiteOption.freedomain.Replace(".", "\\.");
                     urlR.Addtime = System.DateTime.Now;
                     urlR.UrlGo = 1;
+                    urlR.UserID = userinfo.UserID;
                     GetUpdate(urlR);
                 }
             }
@@ -294,6 +295,7 @@ namespace EvreTix.BLL
                     urlR2.LookFor = "http://" + domain + "\\." + SiteConfig.SiteOption.freedomain.Replace(".", "\\.");
                     urlR2.Addtime = System.DateTime.Now;
                     urlR2.UrlGo = 1;
+                    urlR2.UserID = userinfo.UserID;
                     GetInsert(urlR2);
                 }
             }

@@ -18,7 +18,7 @@ namespace EvreTix.SQLDAL
 		 
         public int GetInsert(M_Game_Column gamecolumn)
 		{
-            const string sql = "INSERT INTO [dbo].[ZL_Game_Column] ([ColumnTitle],[ColumnAttribute],[ColumnState],[GID]) VALUES (@ColumnTitle,@ColumnAttribute,@ColumnState,@GID),SET @CID = SCOPE_IDENTITY()";
+            const string sql = "INSERT INTO [dbo].[ZL_Game_Column] ([ColumnTitle],[ColumnAttribute],[ColumnState],[GID]) VALUES (@ColumnTitle,@ColumnAttribute,@ColumnState,@GID);SET @CID = SCOPE_IDENTITY()";
 
             SqlParameter[] parameters = GetParameters(gamecolumn);
 

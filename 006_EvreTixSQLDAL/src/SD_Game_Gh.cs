@@ -344,7 +344,7 @@ namespace EvreTix.SQLDAL
             // A null or empty key adds no name filter, and pram then stays null.
             if (key != null && key != "")
             {
-                strsql += "and Gname like @key";
+                strsql += " and Gname like @key";
                 pram = new SqlParameter[] { new SqlParameter("@key", SqlDbType.NVarChar) };
                 // Wraps the key for substring matching: "dragon" becomes "%dragon%".
                 pram[0].Value = "%" + key + "%";
@@ -354,7 +354,7 @@ namespace EvreTix.SQLDAL
             {
                 // GameClass is matched as a substring of the digits, so gid 3 also matches a
                 // GameClass containing 13 or 30.
-                strsql += "and GameClass like '%" + gid + "%'";
+                strsql += " and GameClass like '%" + gid + "%'";
             }
             return PlugHelper.ExecuteTable(CommandType.Text, strsql, pram);
         }

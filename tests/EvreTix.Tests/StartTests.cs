@@ -7,8 +7,16 @@ using Xunit;
 
 namespace EvreTix.Tests
 {
+    [Collection("Database")]
     public class StartTests
     {
+        private readonly DatabaseFixture db;
+
+        public StartTests(DatabaseFixture db)
+        {
+            this.db = db;
+        }
+
         public static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -22,7 +30,7 @@ namespace EvreTix.Tests
         public async Task HostStartsAndAnswersHttp()
         {
             int port = FreePort();
-            WebApplication app = Program.BuildApp(new[] { "--urls", "http://127.0.0.1:" + port });
+            WebApplication app = Program.BuildApp(new[] { "--urls", "http://127.0.0.1:" + port, "--ConnectionStrings:SqlServer=" + db.ConnectionString });
             await app.StartAsync();
             try
             {

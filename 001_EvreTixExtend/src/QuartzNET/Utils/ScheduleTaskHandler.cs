@@ -203,7 +203,7 @@ namespace EvreTix.Extend.QuartzNET.Utils
             // The sequence is lazy: each enumeration re-reads the table and builds new models, so
             // the status fixes below are written to the database but are not seen by the returned
             // sequence.
-            var result = _dbHandler.Sel().AsEnumerable().Select(row => new QuartzNetModel
+            IEnumerable<QuartzNetModel> result = _dbHandler.Sel().AsEnumerable().Select(row => new QuartzNetModel
             {
                 ID = Convert.ToInt32(row["ID"]),
                 Title = row["Title"].ToString(),

@@ -609,5 +609,45 @@ namespace EvreTix.DALFactory
         {
             return new EvreTix.SQLDAL.SD_Zone_VoteRecord();
         }
+
+        public static EvreTix.IDAL.ID_BBS_Users CreateBBS_Users()
+        {
+            return new EvreTix.SQLDAL.SD_BBS_Users();
+        }
+
+        public static EvreTix.IDAL.ID_Game_Vote CreateGameVote()
+        {
+            return new EvreTix.SQLDAL.SD_Game_Vote();
+        }
+
+        public static EvreTix.IDAL.ID_SNum CreateSNum()
+        {
+            return new EvreTix.SQLDAL.SD_SNum();
+        }
+
+        public static EvreTix.IDAL.ID_WBUser CreateWBUser()
+        {
+            return new EvreTix.SQLDAL.SD_WBUser();
+        }
+
+        public static EvreTix.IDAL.ID_Zone_State CreateZone_State()
+        {
+            return new EvreTix.SQLDAL.SD_Zone_State();
+        }
+
+        public static EvreTix.IDAL.Component.ID_Plugins CreatePlugins()
+        {
+            return new EvreTix.SQLDAL.Component.SD_Plugins();
+        }
+
+        public static EvreTix.IDAL.User.ID_PageSign CreatePsign()
+        {
+            return new EvreTix.SQLDAL.User.SD_PageSign();
+        }
+
+        public static EvreTix.IDAL.ID_MbTheme CreateMbTheme()
+        {
+            return new EvreTix.SQLDAL.SD_MbTheme();
+        }
     }
 }

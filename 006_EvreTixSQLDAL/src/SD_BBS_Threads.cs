@@ -218,10 +218,7 @@ namespace EvreTix.SQLDAL
             }
             else if (type == "投票")
             {
-                // There is no leading space before IsVote. The clause relies on the prefix ending
-                // directly at WHERE followed by this text, which SQL Server still parses because
-                // the keyword and the column name are adjacent tokens with no shared characters.
-                str += "IsVote=1  AND  ThreadTop=" + istop + "";
+                str += " IsVote=1  AND  ThreadTop=" + istop + "";
                 str += "  AND ForumID=@ForumID AND ThreadID NOT IN  (SELECT TOP " + stID + " ThreadID FROM ZL_BBS_Threads WHERE IsVote=1  AND  ThreadTop=" + istop + "";
 
                 str += "  AND ForumID=@ForumID ORDER BY posttime desc) ORDER BY posttime desc";

@@ -18,7 +18,7 @@ namespace EvreTix.SQLDAL
 										 new SqlParameter("@Sid",SqlDbType.Int,4),
 								         new SqlParameter("@SpaceClass",SqlDbType.Int,4),
 								         new SqlParameter("@Gid",SqlDbType.Int,4),
-								         new SqlParameter("@Sfunction",SqlDbType.NText,16),
+								         new SqlParameter("@Sfunction",SqlDbType.NText),
 								         new SqlParameter("@Stemplate",SqlDbType.Int,4),
 								         new SqlParameter("@Dress",SqlDbType.Int,4),
 								         new SqlParameter("@UserDress",SqlDbType.Int,16),

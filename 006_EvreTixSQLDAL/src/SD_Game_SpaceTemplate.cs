@@ -25,7 +25,7 @@ namespace EvreTix.SQLDAL
 					        new SqlParameter("@Sid", SqlDbType.Int),
 					        new SqlParameter("@SType", SqlDbType.Int),
 					        new SqlParameter("@NotUse", SqlDbType.Int),
-					        new SqlParameter("@Template", SqlDbType.NText,16)
+					        new SqlParameter("@Template", SqlDbType.NText)
 
                                
 										     };

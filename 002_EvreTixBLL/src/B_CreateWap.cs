@@ -85,7 +85,7 @@ namespace EvreTix.BLL
             content = Regex.Replace(content, "<div.*?>", "");
             content = Regex.Replace(content, "<span.*?>", "");
             content = Regex.Replace(content, "</span>", "");
-            content = Regex.Replace(content, "<?blockquote>", "");
+            content = Regex.Replace(content, "</?blockquote>", "");
             content = Regex.Replace(content, "<li>", "");
             content = Regex.Replace(content, "</li>", "");
             content = Regex.Replace(content, "</ul>", "");
@@ -93,7 +93,7 @@ namespace EvreTix.BLL
 
             content = Regex.Replace(content, "&nbsp;", " ");
             content = Regex.Replace(content, "&reg;", "®");
-            content = Regex.Replace(content, "/\\&\\#.*?\\;/i", "");
+            content = Regex.Replace(content, "\\&\\#.*?\\;", "", RegexOptions.IgnoreCase);
 
             // Each img tag becomes a "{{img ...}}" placeholder. text2wml turns the braces into
             // angle brackets only after its own line handling.
@@ -169,7 +169,7 @@ namespace EvreTix.BLL
         {
             // Line endings are normalised to "\n" before splitting, so a CR is never left at the
             // end of a line.
-            content = content.Replace("\\$", "\\$\\$");
+            content = content.Replace("$", "$$");
             content = content.Replace("\r\n", "\n");
             string resulttext = "";
             string inputtext = content;
@@ -178,9 +178,9 @@ namespace EvreTix.BLL
             {
                 // Each line is trimmed and its newline added back.
                 aa[i] = aa[i].ToString().Trim() + "\n";
-                // A line made only of full-width spaces (U+3000) is dropped together with its
-                // newline.
-                if (aa[i].Replace("　", "") == "") { aa[i] = ""; };
+                // A line left empty by the trim (full-width spaces U+3000 included) is dropped
+                // together with its newline.
+                if (aa[i].Replace("　", "") == "\n") { aa[i] = ""; };
                 resulttext = resulttext + aa[i].ToString();
             }
             // The placeholders become real tags only after trimming, so the trimming and

@@ -68,7 +68,7 @@ namespace EvreTix.SQLDAL{
             }
             if (!string.IsNullOrEmpty(order))
             {
-                sqlStr += "order by "+order;
+                sqlStr += " order by "+order;
             }
             return PlugHelper.ExecuteTable(CommandType.Text, sqlStr); 
         }

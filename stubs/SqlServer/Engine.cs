@@ -43,10 +43,27 @@ namespace SqlServerStandIn
 
     internal sealed class Ctx
     {
+        /// <summary>The variable that @@IDENTITY and SCOPE_IDENTITY() read: the connection's last identity value.</summary>
+        public const string IdentityVar = "@__identity";
+
         public Dictionary<string, Var> Vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
         public List<Output> Out = new List<Output>();
         public bool Returned;
         public int Status;
+
+        public Ctx() : this(new Var { Type = "numeric(38,0)" })
+        {
+        }
+
+        public Ctx(Var identity)
+        {
+            Vars[IdentityVar] = identity;
+        }
+
+        public Var Identity
+        {
+            get { return Vars[IdentityVar]; }
+        }
     }
 
     internal sealed class RpcParam
@@ -78,6 +95,7 @@ namespace SqlServerStandIn
         // table -> column -> declared SQL Server type
         readonly Dictionary<string, Dictionary<string, string>> tables = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, Proc> procs = new Dictionary<string, Proc>(StringComparer.OrdinalIgnoreCase);
+        readonly HashSet<string> identityTables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public Engine(string dataFile)
         {
@@ -264,7 +282,7 @@ namespace SqlServerStandIn
             {
                 if (t.Count < 2 || !t[1].IsOp("(")) throw new SqlError("Only EXEC('...') of built SQL is supported here.", 102);
                 string sql = Convert.ToString(Scalar(t.GetRange(1, t.Count - 1), ctx), CultureInfo.InvariantCulture);
-                RunBlock(TSql.Parse(TSql.Tokenize(sql ?? "")), new Ctx { Out = ctx.Out });
+                RunBlock(TSql.Parse(TSql.Tokenize(sql ?? "")), new Ctx(ctx.Identity) { Out = ctx.Out });
                 return;
             }
             if (k.Is("return"))
@@ -344,7 +362,7 @@ namespace SqlServerStandIn
                 p++;
             }
             q.AddRange(t.GetRange(p, t.Count - p));
-            QueryResult r = Query(TSql.ToSqlite(q, n => IsStrVar(ctx, n), null), ctx);
+            QueryResult r = Query(TSql.ToSqlite(q, n => IsStrVar(ctx, n), null, DateColumn(q)), ctx);
             if (r.Rows.Count == 0) return;
             object[] last = r.Rows[r.Rows.Count - 1];
             for (int i = 0; i < names.Count; i++) Assign(ctx, names[i], last[i]);
@@ -354,8 +372,19 @@ namespace SqlServerStandIn
         {
             var q = new List<Token> { Id("SELECT") };
             q.AddRange(expr);
-            QueryResult r = Query(TSql.ToSqlite(q, n => IsStrVar(ctx, n), null), ctx);
+            QueryResult r = Query(TSql.ToSqlite(q, n => IsStrVar(ctx, n), null, DateColumn(q)), ctx);
             return r.Rows.Count > 0 && r.Rows[0].Length > 0 ? r.Rows[0][0] : null;
+        }
+
+        /// <summary>Tells whether a name is a date column of a table that the statement names.</summary>
+        Func<string, bool> DateColumn(List<Token> t)
+        {
+            var named = t.Where(x => x.IsName && tables.ContainsKey(x.Text)).Select(x => tables[x.Text]).ToList();
+            return c => named.Any(tc =>
+            {
+                string type;
+                return tc.TryGetValue(c, out type) && type.Contains("date");
+            });
         }
 
         static bool IsStrVar(Ctx ctx, string name)
@@ -369,7 +398,7 @@ namespace SqlServerStandIn
         void Run(List<Token> t, Ctx ctx)
         {
             var items = new List<SelItem>();
-            string sql = TSql.ToSqlite(t, n => IsStrVar(ctx, n), items);
+            string sql = TSql.ToSqlite(t, n => IsStrVar(ctx, n), items, DateColumn(t));
             QueryResult r = Query(sql, ctx);
             if (r.Names != null)
             {
@@ -403,6 +432,11 @@ namespace SqlServerStandIn
             }
             else if (t[0].Is("insert") || t[0].Is("update") || t[0].Is("delete"))
             {
+                if (t[0].Is("insert"))
+                {
+                    int p = t[1].Is("into") ? 2 : 1;
+                    ctx.Identity.Value = r.Changes > 0 && identityTables.Contains(ReadName(t, ref p)) ? (object)raw.sqlite3_last_insert_rowid(db) : null;
+                }
                 ctx.Out.Add(new Output { Count = r.Changes, Cmd = (byte)(t[0].Is("insert") ? 0xC3 : t[0].Is("update") ? 0xC5 : 0xC4) });
             }
         }
@@ -413,7 +447,6 @@ namespace SqlServerStandIn
             if (e.Count < 3 || e[0].Kind != TokKind.Ident || !e[1].IsOp("(") || TSql.Closes(e, 1) != e.Count - 1) return null;
             switch (e[0].Text.ToLowerInvariant())
             {
-                case "last_insert_rowid": return ColType.FromSql("numeric(38,0)");
                 case "count": case "datediff": case "year": case "month": case "day": return ColType.FromSql("int");
                 case "getdate": case "dateadd": return ColType.FromSql("datetime");
                 case "newid": return ColType.FromSql("uniqueidentifier");
@@ -554,6 +587,7 @@ namespace SqlServerStandIn
             if (pk != null && !(pk.Count == 1 && pk[0].Equals(identity, StringComparison.OrdinalIgnoreCase)))
                 defs.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(c => "\"" + c + "\"")) + ")");
             tables[name] = cols;
+            if (identity != null) identityTables.Add(name);
             Query("CREATE TABLE IF NOT EXISTS \"" + name + "\" (" + string.Join(", ", defs) + ")", new Ctx());
         }
 
@@ -647,6 +681,11 @@ namespace SqlServerStandIn
         public static void Register(SqliteConnection c)
         {
             c.CreateFunction("getdate", () => Format(DateTime.Now));
+            c.CreateFunction("todate", (object d) =>
+            {
+                DateTime x;
+                return ToDate(d, out x) ? Format(x) : d;
+            });
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
             c.CreateFunction("year", (object d) => Date(d, x => x.Year));
             c.CreateFunction("month", (object d) => Date(d, x => x.Month));
@@ -703,6 +742,12 @@ namespace SqlServerStandIn
                 return true;
             }
             string s = o as string;
+            // SQL Server reads an empty or blank string as 1900-01-01 00:00
+            if (s != null && s.Trim().Length == 0)
+            {
+                d = new DateTime(1900, 1, 1);
+                return true;
+            }
             return s != null && (DateTime.TryParseExact(s, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
                 || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)
                 || DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out d));

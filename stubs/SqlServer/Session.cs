@@ -17,6 +17,8 @@ namespace SqlServerStandIn
         readonly TcpClient client;
         readonly Stream s;
         readonly Engine engine;
+        // the connection's last identity value, as @@IDENTITY and SCOPE_IDENTITY() give it
+        readonly Var identity = new Var { Type = "numeric(38,0)" };
         int packetSize = 4096;
         byte packetId;
 
@@ -167,7 +169,7 @@ namespace SqlServerStandIn
         {
             var r = new TdsReader(msg);
             r.P = r.Int(); // ALL_HEADERS
-            var ctx = new Ctx();
+            var ctx = new Ctx(identity);
             var ps = new List<RpcParam>();
             string error = null, proc = null;
             int errorNumber = 0;

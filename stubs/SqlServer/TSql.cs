@@ -265,14 +265,46 @@ namespace SqlServerStandIn
         /// <summary>
         /// Rewrites one statement's tokens into SQLite text. isStrVar tells whether a variable holds
         /// a string (for '+'); items, when given, receives the expressions of the top select list.
+        /// isDateCol tells whether a name is a date column: a string compared with one is read as a
+        /// date, as SQL Server does.
         /// </summary>
-        public static string ToSqlite(List<Token> src, Func<string, bool> isStrVar, List<SelItem> items)
+        public static string ToSqlite(List<Token> src, Func<string, bool> isStrVar, List<SelItem> items, Func<string, bool> isDateCol = null)
         {
             var t = new List<Token>();
+            var dates = new HashSet<int>();
             for (int i = 0; i < src.Count; i++)
             {
                 Token x = src[i];
                 Token next = i + 1 < src.Count ? src[i + 1] : null;
+                if (isDateCol != null && x.IsName && next != null && isDateCol(x.Text))
+                {
+                    if (next.Is("between"))
+                    {
+                        dates.Add(i + 2);
+                        for (int m = i + 2, d = 0; m < src.Count; m++)
+                        {
+                            if (src[m].IsOp("(")) d++;
+                            else if (src[m].IsOp(")")) d--;
+                            else if (d == 0 && src[m].Is("and"))
+                            {
+                                dates.Add(m + 1);
+                                break;
+                            }
+                        }
+                    }
+                    else if (next.Kind == TokKind.Op && "=<>!".IndexOf(next.Text[0]) >= 0)
+                    {
+                        dates.Add(i + 2);
+                    }
+                }
+                if (dates.Contains(i) && (x.Kind == TokKind.Var || x.Kind == TokKind.Str))
+                {
+                    t.Add(new Token(TokKind.Ident, "todate"));
+                    t.Add(new Token(TokKind.Op, "("));
+                    t.Add(x);
+                    t.Add(new Token(TokKind.Op, ")"));
+                    continue;
+                }
                 if (x.IsName && x.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next != null && next.IsOp("."))
                 {
                     i++;
@@ -280,14 +312,13 @@ namespace SqlServerStandIn
                 }
                 if (x.Kind == TokKind.SysVar && x.Text.Equals("@@identity", StringComparison.OrdinalIgnoreCase))
                 {
-                    t.Add(new Token(TokKind.Ident, "last_insert_rowid"));
-                    t.Add(new Token(TokKind.Op, "("));
-                    t.Add(new Token(TokKind.Op, ")"));
+                    t.Add(new Token(TokKind.Var, Ctx.IdentityVar));
                     continue;
                 }
-                if (x.Is("scope_identity"))
+                if (x.Is("scope_identity") && next != null && next.IsOp("(") && i + 2 < src.Count && src[i + 2].IsOp(")"))
                 {
-                    t.Add(new Token(TokKind.Ident, "last_insert_rowid"));
+                    t.Add(new Token(TokKind.Var, Ctx.IdentityVar));
+                    i += 2;
                     continue;
                 }
                 if ((x.Is("datediff") || x.Is("dateadd")) && next != null && next.IsOp("(") && i + 2 < src.Count && src[i + 2].Kind == TokKind.Ident)

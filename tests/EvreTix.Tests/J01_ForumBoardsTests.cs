@@ -145,6 +145,8 @@ namespace EvreTix.Tests
             string start = DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss");
             string end = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss");
             Assert.Equal(2, threads.SelectCountByTime(start, end).Select("ForumID=" + forum).Length);
+            // a missing start is sent as '', which the database reads as 1900-01-01
+            Assert.Equal(3, threads.SelectCountByTime(null, end).Select("ForumID=" + forum).Length);
             Assert.Single(threads.seleectCountByToday(start, end).Select("ForumID=" + forum));
 
             Assert.True(threads.DeleteByGroupID(t3));

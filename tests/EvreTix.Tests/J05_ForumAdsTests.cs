@@ -53,9 +53,9 @@ namespace EvreTix.Tests
         [Fact]
         public void StylesAndTypes_KeyedLookups()
         {
-            // the style key is given by the caller
+            // the style key is given by the caller, so the insert has no identity to give back
             B_BBS_AdvStyle styles = new B_BBS_AdvStyle();
-            styles.GetInsert(new M_BBS_AdvStyle { AdvStyleID = 9501, AdvStyleName = "图片" });
+            Assert.Equal(0, styles.GetInsert(new M_BBS_AdvStyle { AdvStyleID = 9501, AdvStyleName = "图片" }));
             styles.GetInsert(new M_BBS_AdvStyle { AdvStyleID = 9502, AdvStyleName = "文字" });
             M_BBS_AdvStyle s = styles.GetSelect(9502);
             Assert.Equal("文字", s.AdvStyleName);

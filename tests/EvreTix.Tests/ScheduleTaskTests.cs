@@ -68,6 +68,13 @@ namespace EvreTix.Tests
             Assert.Equal(TaskStatus.InProgress, bll.SelReturnModel(task.ID).TaskStatus);
             Assert.True(await WaitFor(() => Runs(bll.SelReturnModel(task.ID)) > paused));
 
+            // a new title replaces the job under the old one
+            QuartzNetModel renamed = bll.SelReturnModel(task.ID);
+            renamed.Title = "every second, renamed";
+            Assert.True(await handler.UpdateAsync(renamed));
+            Assert.True(await handler.IsTaskInScheduler(renamed));
+            Assert.False(await handler.IsTaskInScheduler(task));
+
             Assert.True(await handler.DeleteAsync(task.ID));
             Assert.Null(bll.SelReturnModel(task.ID));
             Assert.False(await handler.IsTaskInScheduler(task));

@@ -97,7 +97,8 @@ namespace EvreTix.Extend.QuartzNET.Utils
         {
             // The old job is always removed first, since its trigger timing may have changed; an
             // unavailable task is then only marked finished and not rescheduled.
-            await _scheduler.DeleteJob(task.GetJobKey());
+            var oldTask = new QuartzNetModel(_dbHandler.SelReturnModel(task.ID));
+            await _scheduler.DeleteJob(oldTask.GetJobKey());
             if (task.IsAvailable())
             {
                 var taskDetail = task.BuildTaskDetail();

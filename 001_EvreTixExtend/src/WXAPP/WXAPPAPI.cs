@@ -21,15 +21,19 @@ namespace EvreTix.Extend.WXAPP
     public class WXAPPAPI
     {
         public static List<WXAPPAPI> WXCodeList = new List<WXAPPAPI>();
+        private static readonly object codeLock = new object();
         private static void Code_Add(WXAPPAPI apiMod)
         {
             if (apiMod.AppId == null || string.IsNullOrEmpty(apiMod.AppId.APPID) || string.IsNullOrEmpty(apiMod.AppId.Secret)) { return; }
-            var dtApi = WXCodeList.FirstOrDefault((p) => p.AppId.APPID.Equals(apiMod.AppId.APPID));
-            if (dtApi == null) { WXCodeList.Add(apiMod); }
-            else
+            lock (codeLock)
             {
-                WXCodeList.Remove(dtApi);
-                WXCodeList.Add(apiMod);
+                var dtApi = WXCodeList.FirstOrDefault((p) => p.AppId.APPID.Equals(apiMod.AppId.APPID));
+                if (dtApi == null) { WXCodeList.Add(apiMod); }
+                else
+                {
+                    WXCodeList.Remove(dtApi);
+                    WXCodeList.Add(apiMod);
+                }
             }
         }
         public static WXAPPAPI Code_Get()
@@ -51,20 +55,23 @@ namespace EvreTix.Extend.WXAPP
         {
             if (appMod == null || appMod.ID < 1) { return null; }
             if (string.IsNullOrEmpty(appMod.APPID) || string.IsNullOrEmpty(appMod.Secret)) { return null; }
-            var retAPI = WXCodeList.FirstOrDefault((p) => p.AppId.APPID.Equals(appMod.APPID) && p.AppId.Secret.Equals(appMod.Secret));
-            if (retAPI == null)
+            lock (codeLock)
             {
-                retAPI = new WXAPPAPI(appMod);
-                var token = retAPI.AccessToken;
-                Code_Add(retAPI);
+                var retAPI = WXCodeList.FirstOrDefault((p) => p.AppId.APPID.Equals(appMod.APPID) && p.AppId.Secret.Equals(appMod.Secret));
+                if (retAPI == null)
+                {
+                    retAPI = new WXAPPAPI(appMod);
+                    var token = retAPI.AccessToken;
+                    Code_Add(retAPI);
+                }
+                else if (retAPI.AppId.ID == 0)
+                {
+                    //数据库刷新过后ID会重新编号，因此需从列表中移除,然后重试
+                    WXCodeList.Remove(retAPI);
+                    return Code_Get(appMod);
+                }
+                return retAPI;
             }
-            else if (retAPI.AppId.ID == 0)
-            {
-                //数据库刷新过后ID会重新编号，因此需从列表中移除,然后重试
-                WXCodeList.Remove(retAPI);
-                return Code_Get(appMod);
-            }
-            return retAPI;
         }
 
         public EvreTix.Model.M_WX_APPID AppId { get; private set; }
@@ -216,7 +223,7 @@ namespace EvreTix.Extend.WXAPP
             WxPayData wxData = new WxPayData(appMod.Pay_Key);
             wxData.SetValue("out_trade_no", payMod.PayNo);//商户订单号,一单一号
             wxData.SetValue("body", string.IsNullOrEmpty(payMod.Remark) ? "微信支付" : payMod.Remark);//显示标题
-            wxData.SetValue("total_fee", (int)(payMod.MoneyReal * 100));//单位为分
+            wxData.SetValue("total_fee", (int)Math.Round(payMod.MoneyReal * 100));//单位为分
             if (appMod.ZType == "手机APP")
             {
                 wxData.SetValue("trade_type", "APP");//交易类型

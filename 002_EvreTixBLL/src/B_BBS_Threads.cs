@@ -80,9 +80,8 @@ namespace EvreTix.BLL
         /// <returns></returns>
         public DataTable SelectCountByTime( string stratTime,string endTime)
         {
-            // The window starts one day before stratTime, so rows from the day before it are also
-            // counted.
-            string strSql = "select * from ZL_BBS_Threads where PostTime between dateadd(day,-1,@stratTime) and @endTime";
+            // The window starts at stratTime and ends at endTime, both included by between.
+            string strSql = "select * from ZL_BBS_Threads where PostTime between @stratTime and @endTime";
             // Values go in as parameters rather than concatenated text. A null is sent as an empty
             // string, which the database must turn into a date.
             SqlParameter[] sp = new SqlParameter[] { new SqlParameter("@stratTime", stratTime ?? ""), new SqlParameter("@endTime", endTime ?? "") };

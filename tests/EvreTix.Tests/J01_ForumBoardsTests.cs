@@ -141,10 +141,10 @@ namespace EvreTix.Tests
             Assert.Equal(t2, IdOf(threads.SelectThreadsByIsTop(forum), "ThreadID", "1=1"));
             Assert.Single(threads.GetFiveThreads().Select("threadid=" + t2));
 
-            // the report by time starts one day before the given start
+            // the report by time starts at the given start: the thread of 60 hours ago stays out
             string start = DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss");
             string end = DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss");
-            Assert.Equal(2, threads.SelectCountByTime(start, end).Select("ForumID=" + forum).Length);
+            Assert.Equal(1, threads.SelectCountByTime(start, end).Select("ForumID=" + forum).Length);
             // a missing start is sent as '', which the database reads as 1900-01-01
             Assert.Equal(3, threads.SelectCountByTime(null, end).Select("ForumID=" + forum).Length);
             Assert.Single(threads.seleectCountByToday(start, end).Select("ForumID=" + forum));

@@ -249,7 +249,7 @@ namespace EvreTix.BLL
                             if (dt != null && dt.Rows.Count > 0)
                             {
                                 ss = "<a href='/t/ThemeVBlog.aspx?id=" + dt.Rows[0]["id"] + "'><font color='#1a74e4'>#" + str[j].Trim() + "#</font></a>";
-                                content2 = System.Text.RegularExpressions.Regex.Replace(content2, @"^(.*?)#" + str[j].Trim() + @"#(.*)", "$1" + ss + "$2");
+                                content2 = System.Text.RegularExpressions.Regex.Replace(content2, @"^(.*?)#" + System.Text.RegularExpressions.Regex.Escape(str[j].Trim()) + @"#(.*)", "$1" + ss + "$2");
                             }
                         }
                     }
@@ -315,7 +315,7 @@ namespace EvreTix.BLL
                                     if (dt != null && dt.Rows.Count > 0)
                                     {
                                         ss = "<a href='/t/ThemeVBlog.aspx?id=" + dt.Rows[0]["id"] + "'>" + str[j].Trim() + "</a>";
-                                        Cons = System.Text.RegularExpressions.Regex.Replace(Cons, @"^(.*?)#" + str[j].Trim() + @"#(.*)", "$1#" + ss + "#$2");
+                                        Cons = System.Text.RegularExpressions.Regex.Replace(Cons, @"^(.*?)#" + System.Text.RegularExpressions.Regex.Escape(str[j].Trim()) + @"#(.*)", "$1#" + ss + "#$2");
 
                                     }
                                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Xml;
 
@@ -84,7 +85,6 @@ namespace EvreTix.Common
                 if (mn != null)
                 {
 
-                    HttpContext.Current.Response.Write(mn.ChildNodes.Count);
                     foreach (XmlNode n2 in mn)
                     {
                         switch (n2.Name)
@@ -168,7 +168,6 @@ namespace EvreTix.Common
                 if (mn != null)
                 {
 
-                    HttpContext.Current.Response.Write(mn.ChildNodes.Count);
                     foreach (XmlNode n2 in mn)
                     {
                         switch (n2.Name)
@@ -347,7 +346,7 @@ namespace EvreTix.Common
                 {
                     foreach (XmlNode n in nl)
                     {
-                        mn.RemoveChild(n);
+                        n.ParentNode.RemoveChild(n);
                     }
 
                     saveConfigDoc(cfgDoc, docName);
@@ -656,6 +655,7 @@ namespace EvreTix.Common
                 else
                 {
                     XmlNodeList meteList = mte.ChildNodes;
+                    List<XmlNode> removeList = new List<XmlNode>();
                     foreach (XmlNode meteNode in meteList)
                     {
                         switch (meteNode.Name)
@@ -717,20 +717,24 @@ namespace EvreTix.Common
                                     }
                                     if (isExistChild == false)
                                     {
-                                        // reMoveModel loads its own copy of the file and writes it
-                                        // itself, separate from cfgDoc.
-                                        reMoveModel(mn.NodeID, mn.SiteType, mid);
+                                        // The Model is removed from cfgDoc once the loop over the
+                                        // children has finished.
+                                        removeList.Add(meteNode);
                                     }
                                 }
                                 else
                                 {
                                     // mn.Models is empty here, so every Model of this (nid, st)
                                     // entry is removed.
-                                    reMoveModel(mn.NodeID, mn.SiteType);
+                                    removeList.Add(meteNode);
                                 }
                                 break;
                         }
 
+                    }
+                    foreach (XmlNode rn in removeList)
+                    {
+                        mte.RemoveChild(rn);
                     }
 
                 }
@@ -758,7 +762,7 @@ namespace EvreTix.Common
             // Any exception is swallowed, and the element is returned as it stands.
             try
             {
-                XmlDocument cfgDoc = new XmlDocument();
+                XmlDocument cfgDoc = NodeID.OwnerDocument;
                 XmlElement s_Model = cfgDoc.CreateElement("Model");
                 s_Model.SetAttribute("mid", mm.ModeID.ToString());
                 NodeID.AppendChild(s_Model);

@@ -268,8 +268,7 @@ namespace T163.Open.Api
         }
 
         /// <summary>
-        /// Each retry calls GetResponse again on the same HttpWebRequest rather than building a new
-        /// one.
+        /// Each retry builds and sends a new HttpWebRequest from the same OAuthRequest.
         /// </summary>
         private static OAuthResponse RetryAccess(this OAuthRequest oAuthRequest, HttpWebRequest req, ref Int32 retryCount)
         {
@@ -290,6 +289,10 @@ namespace T163.Open.Api
                 // Without a condition, every error status is thrown, whatever RetryCount is.
                 if (oAuthRequest.IgnoreStatusCodeCondition == null)
                 {
+                    if (rep != null)
+                    {
+                        rep.Close();
+                    }
                     throw new Exception(e.Message, e);
                 }
                 else
@@ -310,12 +313,17 @@ namespace T163.Open.Api
                         else
                         {
                             //重新发起请求
-                            return RetryAccess(oAuthRequest, req, ref retryCount);
+                            rep.Close();
+                            OAuthRequest retryReq;
+                            HttpWebRequest retryHttpReq;
+                            GetResponse(oAuthRequest, out retryReq, out retryHttpReq);
+                            return RetryAccess(retryReq, retryHttpReq, ref retryCount);
                         }
                     }
                     else
                     {
                         // Status codes the condition rejects are thrown at once, without retrying.
+                        rep.Close();
                         throw new Exception(e.Message, e);
                     }
                 }

@@ -87,6 +87,8 @@ namespace EvreTix.Components.OFR
                     // After a failed draw, the bitmap and graphics are replaced so the next word
                     // starts clean. The new graphics keeps the default smoothing settings and is
                     // not reset to the ones set above.
+                    graphics.Dispose();
+                    bitmap.Dispose();
                     bitmap = new Bitmap(Size, Size);
                     graphics = Graphics.FromImage(bitmap);
                     Console.WriteLine($"在生成字[{word}]时发生错误，错误消息为：{ex.Message}");
@@ -99,6 +101,8 @@ namespace EvreTix.Components.OFR
                 writer.WriteLine($@"{word},{imgInfo}");
                 // A fresh bitmap is used for every word, so the ImageInfo built above is never
                 // computed from a reused surface.
+                graphics.Dispose();
+                bitmap.Dispose();
                 bitmap = new Bitmap(Size, Size);
                 graphics = Graphics.FromImage(bitmap);
             }

@@ -57,7 +57,7 @@ namespace EvreTix.SQLDAL.AdSystem
 	string strSql ="INSERT INTO ZL_Adbuy(ADID,UID,Time,ShowTime,Scale,Ptime,Content,Files,State,Price,Audit)";
 		// The two fragments are joined without a space. The closing parenthesis still separates
 		// the column list from values.
-		strSql+="values(@ADID,@UID,@Time,@ShowTime,@Scale,@Ptime,@Content,@Files,@State,@Price,@Audit)";
+		strSql+="values(@ADID,@UID,@Time,@ShowTime,@Scale,@Ptime,@Content,@Files,@State,@Price,@Audit);SELECT SCOPE_IDENTITY()";
             SqlParameter[] parm = GetSqlParameters(mAdbuy);
             return Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, strSql, parm));
        }
@@ -69,7 +69,7 @@ namespace EvreTix.SQLDAL.AdSystem
         public bool Update(M_Adbuy mAdbuy)
        {
         string strSql="UPDATE ZL_Adbuy SET ADID=@ADID,UID=@UID,Time=@Time,ShowTime=@ShowTime,Scale=@Scale,";
-                strSql+="Ptime=@Ptime,Content=@Content,Files=@Files,State=@State,Price=@Price,Audit=@Audit WHERE ID=@ID";
+                strSql+="Ptime=@Ptime,Content=@Content,Files=@Files,State=@State,Price=@Price,Audit=@Audit WHERE ID=@ID;SELECT @@ROWCOUNT";
                 SqlParameter [] parm = GetSqlParameters(mAdbuy);
                 return Convert.ToBoolean(SqlHelper.ExecuteScalar(CommandType.Text, strSql, parm));
        }
@@ -195,7 +195,7 @@ namespace EvreTix.SQLDAL.AdSystem
             {
                 return false;
             }
-            string strSql = "delete from ZL_Adbuy where ID=" + id;
+            string strSql = "delete from ZL_Adbuy where ID in (" + id + ")";
             return SqlHelper.ExecuteSql(strSql);
         }
         /// <summary>

@@ -17,7 +17,7 @@ namespace EvreTix.SQLDAL.Component
             string text = "insert into [dbo].[ZL_ComponentPlatform] ([ComTitle],[ComUid],[ComClassID],[ComType],[ComDateTitle],[ComImg],[ComUrl],[PositionTop],[PositionLeft],[PositionWidth],[PositionHeight]) values(@ComTitle,@ComUid,@ComClassID,@ComType,@ComDateTitle,@ComImg,@ComUrl,@PositionTop,@PositionLeft,@PositionWidth,@PositionHeight);select @@identity";
             // ComID is not in the column list, so the database assigns it.
             SqlParameter[] addBasic = this.getAddBasic(mcutmodule);
-            return SqlHelper.ExecuteNonQuery(CommandType.Text, text, addBasic);
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, text, addBasic));
         }
 
         /// <summary>

@@ -18,11 +18,9 @@ namespace EvreTix.SQLDAL.Content
         /// </summary>
         public int GetInsertBidding(EvreTix.Model.Content.M_Bidding mb)
         {
-            // Unlike the other inserts in this layer, there is no select @@IDENTITY here, so
-            // ExecuteScalar has no result set to return. What the caller receives therefore
-            // depends on how ObjectToInt32 treats that result. @BiddingPlatformID is sent but not
-            // used.
-            string sqlStr = "INSERT INTO[dbo].[ZL_BiddingPlatform]([FK_GeneralID],[FK_UserID],[UserDescription],[BidPrices],[GetBidFlag],[User_QQ],[User_Tel],[Adjunct],[OverTime],[SendContentFlag],[CreateTime],[BidingDays])values(@FK_GeneralID,@FK_UserID,@UserDescription,@BidPrices,@GetBidFlag,@User_QQ,@User_Tel,@Adjunct,@OverTime,@SendContentFlag,@CreateTime,@BidingDays)";
+            // Like the other inserts in this layer, select @@IDENTITY follows the insert, so
+            // ExecuteScalar returns the new row ID. @BiddingPlatformID is sent but not used.
+            string sqlStr = "INSERT INTO[dbo].[ZL_BiddingPlatform]([FK_GeneralID],[FK_UserID],[UserDescription],[BidPrices],[GetBidFlag],[User_QQ],[User_Tel],[Adjunct],[OverTime],[SendContentFlag],[CreateTime],[BidingDays])values(@FK_GeneralID,@FK_UserID,@UserDescription,@BidPrices,@GetBidFlag,@User_QQ,@User_Tel,@Adjunct,@OverTime,@SendContentFlag,@CreateTime,@BidingDays);select @@IDENTITY";
             SqlParameter[] parameters = GetParameters(mb);
             return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text, sqlStr, parameters));
         }

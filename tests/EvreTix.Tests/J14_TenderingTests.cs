@@ -69,13 +69,13 @@ namespace EvreTix.Tests
             price.FK_UserListID = 7;
             price.BiddingPrice = 20.5f;
             price.FK_BiddingPlatformID = 31;
-            prices.GetInsertBiddingPrice(price);
+            int firstId = prices.GetInsertBiddingPrice(price);
             price.FK_UserListID = 8;
             price.BiddingPrice = 22f;
             prices.GetInsertBiddingPrice(price);
 
             M_GetBiddingPrice found = prices.PennyManagement(generalId, 7, 31);
-            Assert.True(found.GetBiddingPriceID > 0);
+            Assert.Equal(firstId, found.GetBiddingPriceID);
             Assert.Equal(20.5f, found.BiddingPrice);
             Assert.Equal(0, found.GetMoneyFlag);
             Assert.Equal(1, prices.GetBiddingPriceUpdate(7, 31, generalId, 25.5f));
@@ -83,12 +83,15 @@ namespace EvreTix.Tests
             Assert.Equal(22f, prices.PennyManagement(generalId, 8, 31).BiddingPrice);
 
             Assert.Equal(1, prices.GetMoneyFlagUpdate(8, 31, generalId));
-            M_GetBiddingPrice refund = prices.GetMoneySend(generalId, 0, "8");
+            M_GetBiddingPrice refund = prices.GetMoneySend(generalId, 31, "8");
             Assert.Equal(1, refund.GetMoneyFlag);
             Assert.Equal(found.GetBiddingPriceID, prices.GetMoneyBtn(generalId, 31, "7").GetBiddingPriceID);
 
             Assert.Equal(0, prices.PennyManagement(generalId, 7, 32).GetBiddingPriceID);
             Assert.Equal(0, prices.GetMoneyBtn(generalId, 31, "6").GetBiddingPriceID);
+            // a bid on another platform is neither refunded nor counted
+            Assert.Equal(0, prices.GetMoneySend(generalId, 32, "8").GetBiddingPriceID);
+            Assert.Equal(0, prices.GetMoneyBtn(generalId, 32, "7").GetBiddingPriceID);
             Assert.Equal(0, prices.GetMoneySend(generalId, 31, null).GetBiddingPriceID);
             Assert.Equal(0, prices.GetMoneyFlagUpdate(7, 32, generalId));
         }

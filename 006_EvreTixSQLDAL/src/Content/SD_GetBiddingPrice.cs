@@ -16,9 +16,8 @@ namespace EvreTix.SQLDAL.Content
         //插入我要抢标的价格
         public int GetInsertBiddingPrice(M_GetBiddingPrice mg)
         {
-            // This statement has no identity select, so the value returned depends only on what
-            // ExecuteScalar yields for a plain INSERT.
-            string strSql = "INSERT INTO [ZL_GetBiddingPrice]([FK_GeneralID],[FK_UserListID],[BiddingPrice],[FK_BiddingPlatformID],[GetMoneyFlag]) values(@FK_GeneralID,@FK_UserListID,@BiddingPrice,@FK_BiddingPlatformID,@GetMoneyFlag)";
+            // The identity select after the INSERT gives ExecuteScalar the new row ID.
+            string strSql = "INSERT INTO [ZL_GetBiddingPrice]([FK_GeneralID],[FK_UserListID],[BiddingPrice],[FK_BiddingPlatformID],[GetMoneyFlag]) values(@FK_GeneralID,@FK_UserListID,@BiddingPrice,@FK_BiddingPlatformID,@GetMoneyFlag);select @@IDENTITY";
             // GetParameter also adds @GetBiddingPriceID, which the INSERT does not use.
             SqlParameter[] sqlParams = GetParameter(mg);
             return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text, strSql, sqlParams));
@@ -76,12 +75,12 @@ namespace EvreTix.SQLDAL.Content
         //退还用户的竞价金额
         public M_GetBiddingPrice GetMoneySend(int FK_GeneralID, int FK_BiddingPlatformID, string FK_UserListID)
         {
-            // Matches on user and general id only; FK_BiddingPlatformID is accepted but not part
-            // of this query.
-            string strSql = "SELECT * FROM ZL_GetBiddingPrice where  Fk_UserListID=@FK_UserListID and FK_GeneralID=@FK_GeneralID";
+            // Matches on user, general id and FK_BiddingPlatformID together.
+            string strSql = "SELECT * FROM ZL_GetBiddingPrice where  Fk_UserListID=@FK_UserListID and FK_GeneralID=@FK_GeneralID and FK_BiddingPlatformID=@FK_BiddingPlatformID";
             // The user id arrives as a string here and is sent as NVarChar, while the other
             // methods send it as Int.
-            SqlParameter[] sqlParams = GetUserGeneralParameters(FK_UserListID, FK_GeneralID);
+            SqlParameter[] userGeneral = GetUserGeneralParameters(FK_UserListID, FK_GeneralID);
+            SqlParameter[] sqlParams = new SqlParameter[] { userGeneral[0], userGeneral[1], new SqlParameter("@FK_BiddingPlatformID", SqlDbType.Int, 4) { Value = FK_BiddingPlatformID } };
             SqlDataReader reader = SqlHelper.ExecuteReader(CommandType.Text, strSql, sqlParams);
             M_GetBiddingPrice model = new M_GetBiddingPrice();
             List<M_GetBiddingPrice> list = GetList(reader);
@@ -97,9 +96,10 @@ namespace EvreTix.SQLDAL.Content
         public M_GetBiddingPrice GetMoneyBtn(int FK_GeneralID, int FK_BiddingPlatformID, string FK_UserListID)
         {
             // Same query and return shape as GetMoneySend; a default model means the user has no
-            // bid for this general id.
-            string strSql = "SELECT * FROM ZL_GetBiddingPrice where  Fk_UserListID=@FK_UserListID and FK_GeneralID=@FK_GeneralID";
-            SqlParameter[] sqlParams = GetUserGeneralParameters(FK_UserListID, FK_GeneralID);
+            // bid for this general id on this platform.
+            string strSql = "SELECT * FROM ZL_GetBiddingPrice where  Fk_UserListID=@FK_UserListID and FK_GeneralID=@FK_GeneralID and FK_BiddingPlatformID=@FK_BiddingPlatformID";
+            SqlParameter[] userGeneral = GetUserGeneralParameters(FK_UserListID, FK_GeneralID);
+            SqlParameter[] sqlParams = new SqlParameter[] { userGeneral[0], userGeneral[1], new SqlParameter("@FK_BiddingPlatformID", SqlDbType.Int, 4) { Value = FK_BiddingPlatformID } };
             SqlDataReader reader = SqlHelper.ExecuteReader(CommandType.Text, strSql, sqlParams);
             M_GetBiddingPrice model = new M_GetBiddingPrice();
             List<M_GetBiddingPrice> list = GetList(reader);

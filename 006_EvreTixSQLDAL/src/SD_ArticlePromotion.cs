@@ -84,7 +84,7 @@ namespace EvreTix.SQLDAL
         public List<M_ArticlePromotion> GetSelectAll(int page, int pageSize, out int sumPage, string andWhere, string order)
         {
             if (pageSize < 0) { pageSize = 0; }
-            if (page <= 1) { page = 0; }
+            if (page <= 1) { page = 0; } else { page = page - 1; }
             if (andWhere == null) { andWhere = ""; }
             string cStrSql = "select count(*) FROM [ZL_ArticlePromotion] where 1=1 " + andWhere;
             sumPage = DataConverter.CLng(SqlHelper.ExecuteScalar(CommandType.Text, cStrSql));

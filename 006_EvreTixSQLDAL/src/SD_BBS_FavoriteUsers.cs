@@ -15,7 +15,9 @@ namespace EvreTix.SQLDAL
          {
            SqlParameter[] parameters = GetParameters(bbsfavoriteusers);
 			 string sqlString = "INSERT INTO [dbo].[ZL_BBS_FavoriteUsers] ([OwnerUserName],[FriendUserName]) VALUES (@OwnerUserName,@FriendUserName);SET @FavoriteID = SCOPE_IDENTITY()";
-            return PlugHelper.ObjectToInt32(PlugHelper.ExecuteSql(sqlString, parameters));
+            parameters[0].Direction = ParameterDirection.Output;
+            PlugHelper.ExecuteSql(sqlString, parameters);
+            return PlugHelper.ObjectToInt32(parameters[0].Value);
          }
          public bool GetUpdate(M_BBS_FavoriteUsers bbsfavoriteusers)
          {

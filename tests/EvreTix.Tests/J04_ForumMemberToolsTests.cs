@@ -57,9 +57,11 @@ namespace EvreTix.Tests
             Assert.Single(forums.Select_All().Select("OwnerUserName='J04王五'"));
 
             B_BBS_FavoriteUsers friends = new B_BBS_FavoriteUsers();
-            Assert.Equal(1, friends.GetInsert(new M_BBS_FavoriteUsers { OwnerUserName = "J04王五", FriendUserName = "J04赵六" }));
-            Assert.Equal(1, friends.GetInsert(new M_BBS_FavoriteUsers { OwnerUserName = "J04王五", FriendUserName = "J04钱七" }));
+            int zhao = friends.GetInsert(new M_BBS_FavoriteUsers { OwnerUserName = "J04王五", FriendUserName = "J04赵六" });
+            int qian = friends.GetInsert(new M_BBS_FavoriteUsers { OwnerUserName = "J04王五", FriendUserName = "J04钱七" });
+            Assert.True(zhao > 0 && qian > zhao);
             M_BBS_FavoriteUsers fu = friends.GetSelect(IdOf(friends.Select_All(), "FavoriteID", "FriendUserName='J04钱七'"));
+            Assert.Equal(qian, fu.FavoriteID);
             fu.FriendUserName = "J04孙八";
             Assert.True(friends.GetUpdate(fu));
             Assert.Equal("J04孙八", friends.GetSelect(fu.FavoriteID).FriendUserName);

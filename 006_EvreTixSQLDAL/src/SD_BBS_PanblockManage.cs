@@ -17,7 +17,7 @@ namespace EvreTix.SQLDAL
 			 string sqlString = "INSERT INTO [dbo].[ZL_BBS_PanblockManage] ([PName],[POrder],[Pleve],[PImgUrl],[PChoose],[Pdescribe],[Bid],[GID]) VALUES (@PName,@POrder,@Pleve,@PImgUrl,@PChoose,@Pdescribe,@Bid,@GID)";
              SqlParameter pid = new SqlParameter("@Pid", SqlDbType.Int);
              pid.Direction = ParameterDirection.Output;
-			return PlugHelper.ExistsSql(sqlString,parameters);
+			return PlugHelper.ExecuteSql(sqlString,parameters);
          }
          public bool GetUpdate(M_BBS_PanblockManage bbspanblockmanage)
          {

@@ -95,7 +95,7 @@ return myParameters;
             BBS_PostAttachmentsinfo.UpFileID = DataConverter.CLng(rdr["UpFileID"].ToString()); 
             BBS_PostAttachmentsinfo.UserName = rdr["UserName"].ToString(); 
             BBS_PostAttachmentsinfo.FileName = rdr["FileName"].ToString(); 
-            BBS_PostAttachmentsinfo.FileData = (byte[])rdr["FileData"]; 
+            BBS_PostAttachmentsinfo.FileData = rdr["FileData"] as byte[]; 
             BBS_PostAttachmentsinfo.ContentType = rdr["ContentType"].ToString(); 
             BBS_PostAttachmentsinfo.FilePath = rdr["FilePath"].ToString(); 
             BBS_PostAttachmentsinfo.ContentSize = DataConverter.CLng(rdr["ContentSize"].ToString()); 

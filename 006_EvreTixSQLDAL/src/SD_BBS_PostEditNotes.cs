@@ -12,11 +12,13 @@ namespace EvreTix.SQLDAL
         public SD_BBS_PostEditNotes() { }
         public int GetInsert(EvreTix.Model.M_BBS_PostEditNotes bbsposteditnotes)
         {
-            // @EditNoteID is an input parameter here, so the SCOPE_IDENTITY value is not returned
+            // @EditNoteID is an output parameter here, so the SCOPE_IDENTITY value is returned
             // to the caller through it.
             string Sql = @"INSERT INTO [dbo].[ZL_BBS_PostEditNotes] ([PostID],[EditNotes]) VALUES (@PostID,@EditNotes);SET @EditNoteID = SCOPE_IDENTITY()";
             SqlParameter[] parameters = GetParameters(bbsposteditnotes);
-            return PlugHelper.ObjectToInt32(PlugHelper.ExecuteSql(Sql, parameters));
+            parameters[0].Direction = ParameterDirection.Output;
+            PlugHelper.ExecuteSql(Sql, parameters);
+            return PlugHelper.ObjectToInt32(parameters[0].Value);
         }
 
         public bool GetUpdate(EvreTix.Model.M_BBS_PostEditNotes bbsposteditnotes)

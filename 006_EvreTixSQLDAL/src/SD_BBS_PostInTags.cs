@@ -22,7 +22,9 @@ namespace EvreTix.SQLDAL
         {
             const string sql = "INSERT INTO [dbo].[ZL_BBS_PostInTags] ([TagID],[PostID]) VALUES (@TagID,@PostID);SET @PostInTagsID = SCOPE_IDENTITY()";
             SqlParameter[] parameters = GetParameters(bbspostintags);
-            return PlugHelper.ObjectToInt32(PlugHelper.ExecuteSql(sql, parameters));
+            parameters[2].Direction = ParameterDirection.Output;
+            PlugHelper.ExecuteSql(sql, parameters);
+            return PlugHelper.ObjectToInt32(parameters[2].Value);
             //返回plugsqlhelper扩展的ExecuteSql方法
         }
         #endregion

@@ -80,7 +80,7 @@ namespace EvreTix.SQLDAL
         /// </summary>
         public int GetReplyCount(int ThreadID, int PostID)
         {
-            string sqlStr = "SELECT count(*) FROM [dbo].[ZL_BBS_Posts] WHERE ThreadID=@ThreadID AND PostID=@PostID";
+            string sqlStr = "SELECT count(*) FROM [dbo].[ZL_BBS_Posts] WHERE ThreadID=@ThreadID AND ParentID=@PostID";
             SqlParameter[] paras = new SqlParameter[] { 
                 new SqlParameter("@ThreadID", ThreadID),
                 new SqlParameter("@PostID", PostID)

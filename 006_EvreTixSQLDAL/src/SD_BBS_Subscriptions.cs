@@ -14,12 +14,13 @@ namespace EvreTix.SQLDAL
         public SD_BBS_Subscriptions() { }
         public int GetInsert(EvreTix.Model.M_BBS_Subscriptions bbssubscriptions)
         {
-            // SCOPE_IDENTITY is assigned to @SubscriptionID, but that parameter is created as
-            // input, so the new ID is not read back here; the return value comes from converting
-            // the ExecuteSql result.
+            // SCOPE_IDENTITY is assigned to @SubscriptionID, which is switched to an output
+            // parameter here so the new ID is read back and returned.
             string Sql = @"INSERT INTO [dbo].[ZL_BBS_Subscriptions] ([ThreadID],[UserName],[Email],[SubscriptionDate]) VALUES (@ThreadID,@UserName,@Email,@SubscriptionDate);SET @SubscriptionID = SCOPE_IDENTITY()";
             SqlParameter[] parameters = GetParameters(bbssubscriptions);
-            return PlugHelper.ObjectToInt32(PlugHelper.ExecuteSql(Sql, parameters));
+            parameters[0].Direction = ParameterDirection.Output;
+            PlugHelper.ExecuteSql(Sql, parameters);
+            return PlugHelper.ObjectToInt32(parameters[0].Value);
         }
 
         public bool GetUpdate(EvreTix.Model.M_BBS_Subscriptions bbssubscriptions)

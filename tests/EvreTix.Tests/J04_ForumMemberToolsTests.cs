@@ -70,9 +70,10 @@ namespace EvreTix.Tests
 
             B_BBS_Subscriptions subs = new B_BBS_Subscriptions();
             DateTime when = new DateTime(2024, 7, 2, 10, 0, 0);
-            Assert.Equal(1, subs.GetInsert(new M_BBS_Subscriptions { ThreadID = 9404, UserName = "J04王五", Email = "wang@example.com", SubscriptionDate = when }));
-            Assert.Equal(1, subs.GetInsert(new M_BBS_Subscriptions { ThreadID = 9405, UserName = "J04王五", Email = "wang@example.com", SubscriptionDate = when }));
+            int first = subs.GetInsert(new M_BBS_Subscriptions { ThreadID = 9404, UserName = "J04王五", Email = "wang@example.com", SubscriptionDate = when });
+            Assert.True(subs.GetInsert(new M_BBS_Subscriptions { ThreadID = 9405, UserName = "J04王五", Email = "wang@example.com", SubscriptionDate = when }) > first);
             M_BBS_Subscriptions s = subs.GetSelect(IdOf(subs.Select_All(), "SubscriptionID", "ThreadID=9404"));
+            Assert.Equal(first, s.SubscriptionID);
             Assert.Equal(when, s.SubscriptionDate);
             s.Email = "wang5@example.com";
             Assert.True(subs.GetUpdate(s));

@@ -100,7 +100,7 @@ namespace EvreTix.SQLDAL
             }
             if (!String.IsNullOrEmpty(order))
             {
-                strSQL += "order by " + order;
+                strSQL += " order by " + order;
             }
             SqlParameter[] parms = null;
             return PlugHelper.ExecuteTable(CommandType.Text, strSQL, parms);

@@ -278,7 +278,7 @@ namespace EvreTix.SQLDAL
             };
             using (SqlDataReader rdr = SqlHelper.ExecuteReader(CommandType.Text, sql, paras))
             {
-                if (rdr.Read()) { return GetProjectInfoFromReader(rdr); }
+                if (rdr.Read()) { return GetInfoFromReader(rdr); }
                 else { return new M_CartPro(); }
             }
         }

@@ -326,8 +326,8 @@ namespace EvreTix.SQLDAL
         public int GetSumAllMoney(M_CartPros m_CartPros)
         {
             // Only @cartid is read by the query; the other parameters from GetParameters are sent
-            // but ignored. With no matching rows SUM yields NULL.
-            string strSql = "SELECT SUM(ALLMONEY) FROM ZL_CARTPRO where CartID=@cartid";
+            // but ignored. With no matching rows SUM yields NULL, which ISNULL turns into 0.
+            string strSql = "SELECT ISNULL(SUM(ALLMONEY),0) FROM ZL_CARTPRO where CartID=@cartid";
             SqlParameter[] parameters = GetParameters(m_CartPros);
             // The money sum is truncated to an integer, so 12.75 becomes 12, or 13 under Convert's
             // rounding of decimal input, depending on the type the scalar comes back as.

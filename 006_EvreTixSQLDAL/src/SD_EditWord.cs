@@ -192,6 +192,7 @@ namespace EvreTix.SQLDAL
             {
                 con = sdr2["content"].ToString();
             }
+            sdr2.Close();
             return con;
         }
         public int AddTg(string content, int userid)
@@ -291,6 +292,7 @@ namespace EvreTix.SQLDAL
                 {
                     con = sdr["content"].ToString();
                 }
+                sdr.Close();
             }
             return con;
         }
@@ -309,6 +311,7 @@ namespace EvreTix.SQLDAL
             {
                 tname = sdr["tablename"] + "," + sdr["ItemID"];
             }
+            sdr.Close();
             return tname;
         }
         #endregion

@@ -17,9 +17,8 @@ namespace EvreTix.SQLDAL
 		}
 		public int GetInsert(M_ExAnswer exanswer)
 		{
-            // The identity is placed in @AnswerID with SET rather than selected, so ExecuteScalar
-            // receives no row holding it.
-            string strSql = "INSERT INTO [dbo].[ZL_ExAnswer] ([ExaID],[Stuid],[Answer],[AnswerTime],[Fraction],[Scores],[Examiners],[RoomID],[StuName]) VALUES (@ExaID,@Stuid,@Answer,@AnswerTime,@Fraction,@Scores,@Examiners,@RoomID,@StuName);SET @AnswerID = SCOPE_IDENTITY()";
+            // The identity is selected after the insert, so ExecuteScalar receives the new AnswerID.
+            string strSql = "INSERT INTO [dbo].[ZL_ExAnswer] ([ExaID],[Stuid],[Answer],[AnswerTime],[Fraction],[Scores],[Examiners],[RoomID],[StuName]) VALUES (@ExaID,@Stuid,@Answer,@AnswerTime,@Fraction,@Scores,@Examiners,@RoomID,@StuName);SELECT SCOPE_IDENTITY()";
 			SqlParameter[] sqlParams=GetParameters(exanswer);
 			return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text,strSql,sqlParams));
 		}

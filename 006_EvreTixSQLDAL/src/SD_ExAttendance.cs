@@ -17,9 +17,8 @@ namespace EvreTix.SQLDAL
 		}
 		public int GetInsert(M_ExAttendance exattendance)
 		{
-            // The identity is assigned to @AttID with SET, not selected, so no result set carries
-            // it back to ExecuteScalar.
-            string strSql = "INSERT INTO [dbo].[ZL_ExAttendance] ([Stuid],[LogTime],[Logtimeout],[Location],[StuName]) VALUES (@Stuid,@LogTime,@Logtimeout,@Location,@StuName);SET @AttID = SCOPE_IDENTITY()";
+            // The identity is selected after the insert, so ExecuteScalar receives the new AttID.
+            string strSql = "INSERT INTO [dbo].[ZL_ExAttendance] ([Stuid],[LogTime],[Logtimeout],[Location],[StuName]) VALUES (@Stuid,@LogTime,@Logtimeout,@Location,@StuName);SELECT SCOPE_IDENTITY()";
 			// @AttID comes from GetParameters as a plain input parameter holding the model's
 			// AttID.
 			SqlParameter[] sqlParams=GetParameters(exattendance);

@@ -53,6 +53,12 @@ namespace EvreTix.Model
             set { m_UserPost = value; }
             get { return m_UserPost; }
         }
+        private int m_PUserPost;
+        public int PUserPost
+        {
+            set { m_PUserPost = value; }
+            get { return m_PUserPost; }
+        }
         private int m_UserLock;
         public int UserLock
         {

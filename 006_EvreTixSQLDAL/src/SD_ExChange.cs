@@ -176,7 +176,7 @@ namespace EvreTix.SQLDAL
             Cashinfo.PUserChange = DataConverter.CLng(rdr["PUserChange"].ToString());
             Cashinfo.EState = DataConverter.CLng(rdr["EState"].ToString());
             Cashinfo.UserPost = DataConverter.CLng(rdr["UserPost"].ToString());
-            Cashinfo.UserPost = DataConverter.CLng(rdr["UserPost"].ToString());
+            Cashinfo.PUserPost = DataConverter.CLng(rdr["PUserPost"].ToString());
             Cashinfo.UserLock = DataConverter.CLng(rdr["UserLock"].ToString());
             Cashinfo.PUserLock = DataConverter.CLng(rdr["PUserLock"].ToString());
             rdr.Close();

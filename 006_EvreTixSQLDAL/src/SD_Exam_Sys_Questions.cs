@@ -78,7 +78,7 @@ namespace EvreTix.SQLDAL
             SqlParameter[] Paramers = new SqlParameter[2];
             Paramers[0] = new SqlParameter("@p_title", SqlDbType.NVarChar, 255);
             Paramers[0].Value = title;
-            Paramers[1] = new SqlParameter("@p_Content", SqlDbType.NText, 16);
+            Paramers[1] = new SqlParameter("@p_Content", SqlDbType.NText);
             Paramers[1].Value = content;
             using (SqlDataReader rdr = SqlHelper.ExecuteReader(CommandType.Text, sqlstr, Paramers))
             {

@@ -15,10 +15,11 @@ namespace EvreTix.SQLDAL
         {
             string Sql = "PR_GM_Card_GetInsert";
             SqlParameter[] parameters = GetParameters(gmCard);
-            // An output @faceno is created separately from the @faceno already held in the
-            // parameter set; Getprretrun receives both.
-            SqlParameter facenoID = new SqlParameter("@faceno", SqlDbType.NVarChar);
-            facenoID.Direction = ParameterDirection.Output;
+            // @faceno goes as an input/output parameter that carries the card's face number;
+            // Getprretrun leaves out the input @faceno of the parameter set.
+            SqlParameter facenoID = new SqlParameter("@faceno", SqlDbType.NVarChar, 50);
+            facenoID.Direction = ParameterDirection.InputOutput;
+            facenoID.Value = gmCard.faceno;
             return SqlHelper.ObjectToInt32(SqlHelper.Getprretrun(Sql, parameters, facenoID));
         }
 

@@ -274,7 +274,8 @@ namespace EvreTix.SQLDAL
             string sql = @"select  top 1 PayTime from GM_Pay where GMID=@GMID and IsHidden=1 order by PayTime desc";
             SqlParameter[] parameters = new SqlParameter[]{
 				new SqlParameter("@GMID",GMID),};
-            DateTime maxtime = Convert.ToDateTime(SqlHelper.ExecuteTable(CommandType.Text, sql, parameters).Rows[0]["PayTime"]);
+            DataTable dt = SqlHelper.ExecuteTable(CommandType.Text, sql, parameters);
+            DateTime maxtime = dt.Rows.Count > 0 ? Convert.ToDateTime(dt.Rows[0]["PayTime"]) : DateTime.MinValue;
             return maxtime;
         }
 

@@ -82,6 +82,7 @@ namespace EvreTix.Tests
             Assert.Equal(2, pays.success(gmid, areaId));
             Assert.Equal(2, pays.isHidden(gmid, areaId));
             Assert.Equal(Day.AddHours(2), pays.maxPaytime_hidden(gmid));
+            Assert.Equal(DateTime.MinValue, pays.maxPaytime_hidden(-gmid));
             Assert.Equal("电信一区", pays.SelectOther().Select("paymentNum='B" + tag + "'")[0]["areaName"].ToString());
             DataTable orders = pays.SelectOrder("where GMID=" + gmid + " order by PayTime desc");
             Assert.Equal(3, orders.Rows.Count);

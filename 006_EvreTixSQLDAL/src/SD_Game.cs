@@ -84,7 +84,7 @@ namespace EvreTix.SQLDAL
             string Infiled = m_Game.Infiled; 
             int PointMax = m_Game.PointMax;
             int Condition = m_Game.Condition;
-            String sql = "update GM_Game set gameName=@gameName,gameComy=@gameComy,status=@status,gTabName=@gTabName,pointPart=@pointPart,search=@search,Sqlstr=@Sqlstr,DataBasetxt=@DataBasetxt,InOther=@InOther,ChargeIndex=@ChargeIndex,DataBase1=@DataBase1,searchTable=@searchTable,namefiled=@namefiled,Infiled=@Infiled,PointMax=@PointMax,Condition=@Condition where ID=@ID";
+            String sql = "update GM_Game set gameName=@gameName,gameComy=@gameComy,status=@status,gTabName=@gTabName,pointPart=@pointPart,search=@search,Sqlstr=@Sqlstr,Doff=@Doff,DataBasetxt=@DataBasetxt,InOther=@InOther,ChargeIndex=@ChargeIndex,DataBase1=@DataBase1,searchTable=@searchTable,namefiled=@namefiled,Infiled=@Infiled,PointMax=@PointMax,Condition=@Condition where ID=@ID";
             SqlParameter[] parameter = {
                 new SqlParameter("@gameName", gameName),
                 new SqlParameter("@gameComy", gameComy),

@@ -19,7 +19,7 @@ namespace EvreTix.SQLDAL
 
         public  int GetInsert(M_Game_Devote gamedevote)
         {
-            const string sql = "INSERT INTO [dbo].[ZL_Game_Devote] ([UID],[GID],[Reason],[PusTime],[Score]) VALUES (@UID,@GID,@Reason,@PusTime,@Score)";
+            const string sql = "INSERT INTO [dbo].[ZL_Game_Devote] ([UID],[GID],[Reason],[PusTime],[Score]) VALUES (@UID,@GID,@Reason,@PusTime,@Score);SELECT CAST(SCOPE_IDENTITY() AS INT)";
 
             SqlParameter[] parameters = GetParameters(gamedevote);
 

@@ -48,7 +48,7 @@ namespace EvreTix.SQLDAL
         //添加反馈
         bool ID_Game_Feedback.AddGameFeedback(EvreTix.Model.M_Game_Feedback feedback)
         {
-            string sql = "insert into ZL_Game_Feedback(Uid,Gid,ArticleTitle,FeedbackType,Explain,CreateTime,IsAuditing)values(@Uid,@Gid,@ArticleTitle,@FeedbackType,@Explain,@CreateTime,@IsAuditing)";
+            string sql = "insert into ZL_Game_Feedback(Uid,Gid,ArticleTitle,FeedbackType,Explain,CreateTime)values(@Uid,@Gid,@ArticleTitle,@FeedbackType,@Explain,@CreateTime)";
             SqlParameter[] parm = { new SqlParameter("@Uid", SqlDbType.Int),
                                       new SqlParameter("@Gid", SqlDbType.Int),
                                        new SqlParameter("@ArticleTitle", SqlDbType.NVarChar),

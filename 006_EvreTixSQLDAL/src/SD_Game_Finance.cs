@@ -101,7 +101,7 @@ public class SD_Game_Finance : EvreTix.IDAL.ID_Game_Finance
     /// <returns></returns>
     bool EvreTix.IDAL.ID_Game_Finance.UpdateGameFinance(EvreTix.Model.M_Game_Finance finance)
     {
-        string strsql = "update ZL_Game_Finance set Gid=@Gid,Sid=@Sid,Uid=@Uid,FinanContent=@FinanContent,IsAuditing=@IsAuditing where FinanceId=@FinanceId";
+        string strsql = "update ZL_Game_Finance set Gid=@Gid,Sid=@Sid,Uid=@Uid,LTitle=@LTitle,FinanContent=@FinanContent,IsAuditing=@IsAuditing where FinanceId=@FinanceId";
 
         SqlParameter[] parameters = {
                           

@@ -105,11 +105,13 @@ namespace EvreTix.Tests
             Assert.True(finance.AddGameFinance(new M_Game_Finance { Gid = gid, Uid = founder, LTitle = "三月账目", FinanContent = "收入 300 金" + tag, CreateTime = Day }));
             M_Game_Finance account = finance.GetGameFinanceById(Convert.ToInt32(finance.GetGameFinanceAll().Select("FinanContent='收入 300 金" + tag + "'")[0]["FinanceId"]));
             account.FinanContent = "支出 120 金" + tag;
+            account.LTitle = "四月账目";
             Assert.True(finance.UpdateGameFinance(account));
             Assert.True(finance.UpdaeGameFIsAudtitng(account.FinanceId));
             account = finance.GetGameFinanceById(account.FinanceId);
             Assert.Equal(1, account.IsAuditing);
             Assert.Equal("支出 120 金" + tag, account.FinanContent);
+            Assert.Equal("四月账目", account.LTitle);
             Assert.True(finance.delGameFinance(account.FinanceId));
             Assert.True(guilds.delGameGh(gid));
             Assert.Equal(0, guilds.GetGameGhById(gid).Gid);

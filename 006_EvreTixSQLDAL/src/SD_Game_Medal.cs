@@ -110,7 +110,7 @@ namespace EvreTix.SQLDAL
        {
            string sqlStr = "select " + select + " from ZL_Game_Medal ";
            if (!string.IsNullOrEmpty(where)) { sqlStr += "where " + where; }
-           if (!string.IsNullOrEmpty(order)) { sqlStr += " order " + order; }
+           if (!string.IsNullOrEmpty(order)) { sqlStr += " order by " + order; }
            DataTable dt = PlugHelper.ExecuteTable(CommandType.Text, sqlStr);
            return dt;
        }

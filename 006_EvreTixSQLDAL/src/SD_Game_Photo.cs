@@ -18,9 +18,9 @@ namespace EvreTix.SQLDAL
         
 		public int GetInsert(M_Game_Photo gamephoto)
 		{
-			// No identity select follows this INSERT, so the value returned by ExecuteScalar does
-			// not carry the new PID.
-			string strSql="INSERT INTO [dbo].[ZL_Game_Photo] ([UID],[GID],[PhotoURL],[PTime],[GCheck],[CID],[CTime],[Browse],[PhotoTitle]) VALUES (@UID,@GID,@PhotoURL,@PTime,@GCheck,@CID,@CTime,@Browse,@PhotoTitle)";
+			// An identity select follows this INSERT, so the value returned by ExecuteScalar
+			// carries the new PID.
+			string strSql="INSERT INTO [dbo].[ZL_Game_Photo] ([UID],[GID],[PhotoURL],[PTime],[GCheck],[CID],[CTime],[Browse],[PhotoTitle]) VALUES (@UID,@GID,@PhotoURL,@PTime,@GCheck,@CID,@CTime,@Browse,@PhotoTitle);SELECT SCOPE_IDENTITY();";
             // @PID is created by GetParameters but unused by the INSERT; PID is not written.
             SqlParameter[] parameters=GetParameters(gamephoto);
             return PlugHelper.ObjectToInt32(PlugHelper.ExecuteScalar(CommandType.Text,strSql,parameters));

@@ -101,7 +101,7 @@ namespace EvreTix.SQLDAL
             }
             if (!String.IsNullOrEmpty(order))
             {
-                strSQL += "order by " + order;
+                strSQL += " order by " + order;
             }
             return PlugHelper.ExecuteTable(CommandType.Text, strSQL, (SqlParameter[])null);
         }

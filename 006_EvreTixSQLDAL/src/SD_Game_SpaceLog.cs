@@ -19,7 +19,7 @@ public class SD_Game_SpaceLog:EvreTix.IDAL.ID_Game_SpaceLog
             new SqlParameter("@Lid",SqlDbType.Int,4),
             new SqlParameter("@LogType",SqlDbType.Int,4),
              new SqlParameter("@LTitle",SqlDbType.NChar,10),
-             new SqlParameter("@Lcontent",SqlDbType.NText,16),
+             new SqlParameter("@Lcontent",SqlDbType.NText),
              new SqlParameter("@Mid",SqlDbType.Int,4),
              new SqlParameter("@Sid",SqlDbType.Int,4),
              new SqlParameter("@UserID",SqlDbType.Int,4),
@@ -45,6 +45,7 @@ public class SD_Game_SpaceLog:EvreTix.IDAL.ID_Game_SpaceLog
         GameSpaceLog.Mid = EvreTix.Common.DataConverter.CLng(rdr["Mid"]);
         GameSpaceLog.Sid = EvreTix.Common.DataConverter.CLng(rdr["Sid"]);
         GameSpaceLog.UserID = EvreTix.Common.DataConverter.CLng(rdr["UserID"]);
+        if (!(rdr["Addtime"] is DBNull)) GameSpaceLog.Addtime = Convert.ToDateTime(rdr["Addtime"]);
         rdr.Close();
         rdr.Dispose();
         return GameSpaceLog;

@@ -193,7 +193,7 @@ namespace EvreTix.SQLDAL
 
         int ID_GuestBook.GetFirstCate()
         {
-            string sql = "select min(CateID) from ZL_GuestBookCate";
+            string sql = "select min(CateID) from ZL_GuestCate";
             return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text, sql, null));
         }
 

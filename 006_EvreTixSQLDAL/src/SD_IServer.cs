@@ -456,7 +456,7 @@ namespace EvreTix.SQLDAL
             }
             if (orderall == "OrderType")
             {
-                SQLString += " AND UserId = @UserId and OrderType>0";
+                SQLString += " AND OrderType>0";
             }
             SQLString += " ORDER BY SubTime DESC";
             return SqlHelper.ExecuteTable(CommandType.Text, SQLString, parameters);

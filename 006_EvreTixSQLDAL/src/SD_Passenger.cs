@@ -124,7 +124,7 @@ namespace EvreTix.SQLDAL
         {
             // panss is a comma-separated id list such as "12, 7,abc,", and a single trailing comma
             // is dropped first.
-            if (panss.Substring(panss.Length - 1) == ",") panss = panss.Substring(0, panss.Length - 1);
+            if (panss.Length > 0 && panss.Substring(panss.Length - 1) == ",") panss = panss.Substring(0, panss.Length - 1);
             List<string> ids = new List<string>();
             foreach (string part in panss.Split(','))
             {

@@ -241,6 +241,7 @@ namespace EvreTix.SQLDAL
             Info.PayPlatID = DataConverter.CLng(reader["PayPlatID"].ToString());
             Info.PlatformInfo = reader["PlatformInfo"].ToString();
             Info.Remark = reader["Remark"].ToString();
+            Info.AlipayNO = reader["AlipayNO"].ToString();
             Info.CStatus = DataConverter.CBool(reader["CStatus"].ToString());
             reader.Close(); reader.Dispose(); return Info;
         }
@@ -261,7 +262,7 @@ namespace EvreTix.SQLDAL
         /// </summary>
         DataTable ID_Payment.GetPayListID(int id)
         {
-            string sql = "select * from ZL_Payment where paymentID in(select payplatID from ZL_PayPlat where UID=" + id + ")";
+            string sql = "select * from ZL_Payment where PayPlatID in(select payplatID from ZL_PayPlat where UID=" + id + ")";
             return SqlHelper.ExecuteTable(CommandType.Text, sql);
         }
     }

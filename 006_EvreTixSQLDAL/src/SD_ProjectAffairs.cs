@@ -123,6 +123,7 @@ namespace EvreTix.SQLDAL
         {
             M_ProjectAffairs m_ProjectAffairs = new M_ProjectAffairs();
            
+            m_ProjectAffairs.ID = DataConverter.CLng(reader["ID"].ToString());
             m_ProjectAffairs.MainTitleID = DataConverter.CLng(reader["MainTitleID"].ToString());
             m_ProjectAffairs.SubTitleID = DataConverter.CLng(reader["SubTitleID"].ToString());
             m_ProjectAffairs.Title = reader["Title"].ToString();

@@ -127,8 +127,8 @@ namespace EvreTix.SQLDAL
                 case "22": ord = "Price desc,ApplicationTime DESC"; break;
                 case "31": ord = "BeginTime,ApplicationTime DESC"; break;
                 case "32": ord = "BeginTime desc,ApplicationTime DESC"; break;
-                case "41": ord = ""; break;
-                case "42": ord = ""; break;
+                case "41": ord = "BeginTime desc,ApplicationTime DESC"; break;
+                case "42": ord = "BeginTime desc,ApplicationTime DESC"; break;
                 case "51": ord = "ApplicationTime"; break;
                 case "52": ord = "ApplicationTime desc"; break;
                 default: ord = "BeginTime desc,ApplicationTime DESC"; break;
@@ -213,10 +213,10 @@ namespace EvreTix.SQLDAL
                 case "22": ord = "Price desc,ApplicationTime DESC"; break;
                 case "31": ord = "BeginTime,ApplicationTime DESC"; break;
                 case "32": ord = "BeginTime desc,ApplicationTime DESC"; break;
-                case "41": ord = ""; break;
-                case "42": ord = ""; break;
-                case "51": ord = "ApplicationTime,ApplicationTime DESC"; break;
-                case "52": ord = "ApplicationTime desc,ApplicationTime DESC"; break;
+                case "41": ord = "BeginTime desc,ApplicationTime DESC"; break;
+                case "42": ord = "BeginTime desc,ApplicationTime DESC"; break;
+                case "51": ord = "ApplicationTime"; break;
+                case "52": ord = "ApplicationTime desc"; break;
                 default: ord = "BeginTime desc,ApplicationTime DESC"; break;
             }
 
@@ -315,10 +315,10 @@ namespace EvreTix.SQLDAL
                     ord = "BeginTime desc,ApplicationTime DESC";
                     break;
                 case "41":
-                    ord = "";
+                    ord = "BeginTime desc,ApplicationTime DESC";
                     break;
                 case "42":
-                    ord = "";
+                    ord = "BeginTime desc,ApplicationTime DESC";
                     break;
                 case "51":
                     ord = "ApplicationTime DESC";

@@ -132,7 +132,7 @@ namespace EvreTix.SQLDAL
 
             SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[] {
                                    new System.Data.SqlClient.SqlParameter("@p_title",SqlDbType.NVarChar,255),
-                                     new System.Data.SqlClient.SqlParameter("@p_Content",SqlDbType.NText,16)
+                                     new System.Data.SqlClient.SqlParameter("@p_Content",SqlDbType.NText)
             };
 
             parms[0].Value = title;

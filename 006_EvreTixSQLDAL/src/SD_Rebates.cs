@@ -72,7 +72,7 @@ namespace EvreTix.SQLDAL
         public List<M_Rebates> GetSelectAll(int page, int pageSize, out int sumPage, string andWhere, string order)
         {
             if (pageSize < 0) { pageSize = 0; };
-            if (page <= 1) { page = 0; }
+            if (page <= 1) { page = 0; } else { page = page - 1; }
             if (andWhere == null) { andWhere = ""; }
             //--计算记录总数
             string sumSql = "select count(*) FROM [ZL_Rebates] where 1=1 " + andWhere;

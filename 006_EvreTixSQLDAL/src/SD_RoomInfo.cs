@@ -83,6 +83,10 @@ namespace EvreTix.SQLDAL
             {
                 page = 0;
             }
+            else
+            {
+                page = page - 1;
+            }
             if (andWhere == null)
             {
                 andWhere = "";

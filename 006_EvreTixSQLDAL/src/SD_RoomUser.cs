@@ -22,7 +22,7 @@ namespace EvreTix.SQLDAL
         public int GetInsert(M_RoomUser roomuser)
         {
             string strSql = "INSERT INTO [dbo].[ZL_RoomUser] ([UserId],[UserGradeId],[VideoRoomHallID],[IsHallRoom]) VALUES (@UserId,@UserGradeId,@VideoRoomHallID,@IsHallRoom)";
-            strSql = strSql + ";SET @id = SCOPE_IDENTITY()";
+            strSql = strSql + ";SELECT SCOPE_IDENTITY()";
             SqlParameter[] param = GetParameters(roomuser);
             return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text, strSql,param));
         }
@@ -111,7 +111,7 @@ namespace EvreTix.SQLDAL
         public List<M_RoomUser> GetSelectAll(int page, int pageSize,out int sumPage,string andWhere, string order)
         {
             if (pageSize < 0) pageSize = 0;
-            if (page <= 1) page = 0;
+            if (page <= 1) page = 0; else page = page - 1;
             if (andWhere == null) andWhere = "";
             string strCountSql = "select count(*) FROM [ZL_RoomUser] where 1=1 " + andWhere;
             sumPage = DataConverter.CLng(SqlHelper.ExecuteScalar(CommandType.Text,strCountSql));

@@ -147,9 +147,9 @@ namespace EvreTix.SQLDAL
         public int AddSubscription(M_SubscriptionCount mysub)
         {
             int result = 0;
-            // The statement has no trailing select, so ExecuteScalar has no result set to return
-            // and the value passed to ObjectToInt32 is not a new row id.
-            string sqlstr = "insert into ZL_SubscriptionCount(Title,Classic,Content,Price,Send,Logo,UpdateTime,Hits) values(@Title,@Classic,@Content,@Price,@Send,@Logo,@UpdateTime,@Hits)";
+            // The statement ends with a select of the new identity, so ExecuteScalar returns
+            // the new row id to ObjectToInt32.
+            string sqlstr = "insert into ZL_SubscriptionCount(Title,Classic,Content,Price,Send,Logo,UpdateTime,Hits) values(@Title,@Classic,@Content,@Price,@Send,@Logo,@UpdateTime,@Hits);select SCOPE_IDENTITY()";
             SqlParameter[] param ={
                                   new SqlParameter("@Title",SqlDbType.NVarChar),
                                   new SqlParameter("@Classic",SqlDbType.NVarChar),

@@ -27,7 +27,8 @@ namespace EvreTix.SQLDAL
 		{
 			SqlParameter[] prams = GetSurveyParameters(m_Survey);
 
-			return SqlHelper.ExecuteProc("PR_Survey_Add", prams);
+			string sql = "update ZL_Survey set SurveyName=@SurveyName,Description=@Description,EndTime=@EndTime,IsOpen=@IsOpen,NeedLogin=@NeedLogin,SurType=@SurType,IPRepeat=@IPRepeat where SurveyID=@SurveyID";
+			return SqlHelper.ExecuteSql(sql, prams);
 		}
 
 		M_Survey ID_Survey.GetSurveyBySid(int SurveyID)

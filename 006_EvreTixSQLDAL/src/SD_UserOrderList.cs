@@ -126,7 +126,7 @@ namespace EvreTix.SQLDAL
                     break;
 
                 case 3:
-                    cmdText = "select * from ZL_UserOrderinfo ";
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
 
                 case 4:
@@ -186,10 +186,11 @@ namespace EvreTix.SQLDAL
                     break;
 
                 case 1:
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
 
                 default:
-                    cmdText = "select * from ZL_UserOrderinfo ";
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
             }
             if (Sid > -1)
@@ -280,7 +281,7 @@ namespace EvreTix.SQLDAL
                     break;
 
                 case 3:
-                    cmdText = "select * from ZL_UserOrderinfo ";
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
 
                 case 4:
@@ -340,10 +341,11 @@ namespace EvreTix.SQLDAL
                     break;
 
                 case 1:
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
 
                 default:
-                    cmdText = "select * from ZL_UserOrderinfo ";
+                    cmdText = "select * from ZL_UserOrderinfo where 1=1 ";
                     break;
             }
             if (Sid > -1)

@@ -97,7 +97,7 @@ namespace EvreTix.SQLDAL
 
         /// <summary>
         /// type 0 sets the flag on the row with this ID only; any other type sets it on every row
-        /// except that ID, across all users, since no UserID filter applies.
+        /// except that ID among the addresses of the user who owns that ID.
         /// </summary>
         public bool GetUpdate(int ids, int isDefault, int type)
         {
@@ -109,7 +109,7 @@ namespace EvreTix.SQLDAL
             else {
                 // Choosing a default address takes two calls: one to set the flag on the chosen
                 // row and one with a nonzero type to clear it on the rest.
-                sql = @"UPDATE [dbo].[ZL_UserRecei] SET [isDefault]=@isDefault WHERE ID != @ID";
+                sql = @"UPDATE [dbo].[ZL_UserRecei] SET [isDefault]=@isDefault WHERE ID != @ID AND UserID = (SELECT UserID FROM [dbo].[ZL_UserRecei] WHERE ID=@ID)";
             }
             SqlParameter[] parameters ={
                 new SqlParameter("@isDefault",isDefault),

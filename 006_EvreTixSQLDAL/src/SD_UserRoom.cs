@@ -149,7 +149,7 @@ namespace EvreTix.SQLDAL
                     foreach (DataRow dr in temp_dt.Rows)
                     {
                         
-                        String[] temp = dr[2].ToString().Split(',');
+                        String[] temp = dr[2].ToString().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         if (temp != null && temp.Length > 0)
                         {
                             for (int i = 0; i < temp.Length; i++)
@@ -194,7 +194,7 @@ namespace EvreTix.SQLDAL
             if (userroom != null && userroom.userids != null)
             {
                 string str = userroom.userids.ToString();
-                String[] temp = str.Split(',');
+                String[] temp = str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 if(temp!=null && temp.Length>0)
                 {
                         for (int i   =0;i   <temp.Length;   i++)   
@@ -209,7 +209,7 @@ namespace EvreTix.SQLDAL
                     }
                 if (result == 0)
                 {
-                    userroom.userids = userroom.userids + "," + uid;
+                    userroom.userids = string.IsNullOrEmpty(userroom.userids) ? uid.ToString() : userroom.userids + "," + uid;
                     result = GetUpdate(userroom) == true ? 1 : 0;
                     msg = "恭喜，您的申请已通过!"; 
                 }  
@@ -325,7 +325,7 @@ namespace EvreTix.SQLDAL
 								   };
             if (id > 0)
             {
-                strSql = strSql + " AND id Like '%" + id + "%' ";
+                strSql = strSql + " AND id = @id ";
                 prams[0].Value = id;
                 return SqlHelper.ExecuteTable(CommandType.Text, strSql, prams);
             }

@@ -52,11 +52,11 @@ namespace EvreTix.SQLDAL
             {
                 sql = "Update ZL_UserShop set Stock=Stock-" + m_UserStock.Pronum + " where ID=" + m_UserStock.proid + "";
             }
-            // The stock level is changed before the record is added, with no transaction around
-            // the two calls. If the procedure fails, the stock change remains, and this method's
-            // result does not say whether the update succeeded.
-            SqlHelper.ExecuteSql(sql);
-            return SqlHelper.ExecuteProc(spName, parameters);
+            // The record is added and the stock level changed in one transaction. If either fails,
+            // or no product row matches, neither change remains.
+            sql = "SET XACT_ABORT ON; BEGIN TRAN; EXEC " + spName + " @id=@id, @danju=@danju, @stocktype=@stocktype, @proname=@proname, @addtime=@addtime, @adduser=@adduser, @content=@content, @proid=@proid, @Pronum=@Pronum; "
+                + sql + "; IF @@ROWCOUNT=0 BEGIN ROLLBACK; RAISERROR('Product not found.',16,1); RETURN; END; COMMIT;";
+            return SqlHelper.ExecuteSql(sql, parameters);
         }
         /// <summary>
         /// 根据ID获取出入库实体

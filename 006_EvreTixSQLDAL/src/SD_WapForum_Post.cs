@@ -107,8 +107,8 @@ namespace EvreTix.SQLDAL
             string strSql = "";
             if (length > 0)
             {
-                // Ascending order means TOP returns the earliest posts, not the latest ones.
-                strSql = "SELECT TOP " + length + " * FROM ZL_Wap_Forum_Posts ORDER BY postTime";
+                // Descending order means TOP returns the latest posts.
+                strSql = "SELECT TOP " + length + " * FROM ZL_Wap_Forum_Posts ORDER BY postTime DESC";
             }
             else
             {

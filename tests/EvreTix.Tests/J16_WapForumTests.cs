@@ -85,20 +85,20 @@ namespace EvreTix.Tests
         }
 
         [Fact]
-        public void BestAndNewPosts_OldestFirstLimitedByLength()
+        public void BestPostsOldestFirst_NewPostsLatestFirst()
         {
             int boardId = random.Next(100000, 900000);
             B_WapForum_Post posts = new B_WapForum_Post();
             int oldBest = posts.GetInsert(NewPost(boardId, "精华一", true, new DateTime(2001, 1, 1)));
-            int oldPlain = posts.GetInsert(NewPost(boardId, "普通", false, new DateTime(2001, 1, 2)));
+            int newPlain = posts.GetInsert(NewPost(boardId, "普通", false, new DateTime(2101, 1, 2)));
             int newerBest = posts.GetInsert(NewPost(boardId, "精华二", true, new DateTime(2001, 1, 3)));
 
             List<M_WapForum_Post> best = posts.GetSelectBast(2);
             Assert.Equal(new int[] { oldBest, newerBest }, best.ConvertAll(p => p.Id).ToArray());
             Assert.True(posts.GetSelectBast(0).Count >= 2);
-            Assert.DoesNotContain(posts.GetSelectBast(0), p => p.Id == oldPlain);
-            List<M_WapForum_Post> first = posts.GetSelectNew(2);
-            Assert.Equal(new int[] { oldBest, oldPlain }, first.ConvertAll(p => p.Id).ToArray());
+            Assert.DoesNotContain(posts.GetSelectBast(0), p => p.Id == newPlain);
+            List<M_WapForum_Post> latest = posts.GetSelectNew(1);
+            Assert.Equal(new int[] { newPlain }, latest.ConvertAll(p => p.Id).ToArray());
             Assert.True(posts.GetSelectNew(-1).Count >= 3);
         }
 

@@ -97,7 +97,7 @@ namespace EvreTix.SQLDAL
 			}
 			if (!string.IsNullOrEmpty(order))
 			{
-				sql=sql + "order by " + order;
+				sql=sql + " order by " + order;
 			}
 			return PlugHelper.ExecuteTable(CommandType.Text, sql, null);
 		}

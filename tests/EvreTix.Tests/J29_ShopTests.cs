@@ -118,6 +118,7 @@ namespace EvreTix.Tests
             sale.DicnameSale = 300;
             Assert.True(dealers.UpdateFenCShi(sale, city));
             Assert.Equal(1300, dealers.SumShen(province));
+            Assert.Equal(0, dealers.SumShen(province + "无"));
             Assert.Equal(1000, dealers.sumShi(province, 7));
             Assert.Equal(300, dealers.sumXian(city, 6));
             Assert.Equal(0, dealers.sumShi(province, 15));

@@ -237,7 +237,8 @@ public class SD_IntoPage : ID_IntoPage
         {
             if (dr.Read())
             {
-                sumsh = Convert.ToDouble(dr["a"]);
+                if (dr["a"] != DBNull.Value)
+                    sumsh = Convert.ToDouble(dr["a"]);
             }
         }
         return sumsh;

@@ -24,7 +24,7 @@ namespace EvreTix.SQLDAL.User.Develop
         public int Update(M_Zone_Question mzq)
         {
             // The row is matched on FormsId, so mzq.FormsId must hold an existing id.
-            string sql = @" update  ZL_Zone_question set FormsTitle=@FormsTitle,FormsExplain=@FormsExplain,TextTips=@TextTips,Email=@Email,FormsSet=@FormsSet,Permissions=@Permissions,FormContent=@FormContent where FormsId = @FormsId";
+            string sql = @" update  ZL_Zone_question set FormsTitle=@FormsTitle,FormsExplain=@FormsExplain,TextTips=@TextTips,Email=@Email,FormsSet=@FormsSet,Permissions=@Permissions,FormContent=@FormContent where FormsId = @FormsId;SELECT @@ROWCOUNT";
             SqlParameter[] sp = GetParameter(mzq);
             return SqlHelper.ObjectToInt32(SqlHelper.ExecuteScalar(CommandType.Text, sql, sp));
         }

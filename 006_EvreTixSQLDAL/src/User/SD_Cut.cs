@@ -588,13 +588,13 @@ namespace EvreTix.SQLDAL.User
             List<M_Cut> cuts = null;
             try
             {
-                string sql = "select * from ZL_cut";
+                string sql = "select * from ZL_cut ";
                 // The clause is appended only when it passes the pattern. Otherwise the query runs
                 // without ordering rather than failing.
                 if (IsOrderByClause(orderby))
                 {
-                    // The clause is concatenated directly onto the SQL text, so it needs its own
-                    // leading whitespace. The pattern accepts that whitespace.
+                    // The clause is concatenated directly onto the SQL text, which ends with a
+                    // space. The pattern also accepts leading whitespace in the clause.
                     sql += orderby;
                 }
                 using (SqlDataReader read = SqlHelper.ExecuteReader(CommandType.Text, sql))

@@ -22,7 +22,9 @@ namespace EvreTix.SQLDAL
 
             SqlParameter[] parameters = GetParameters(bbsfavoriteposts);
 
-            return PlugHelper.ObjectToInt32(PlugHelper.ExecuteSql(sql, parameters));
+            parameters[0].Direction = ParameterDirection.Output;
+            PlugHelper.ExecuteSql(sql, parameters);
+            return PlugHelper.ObjectToInt32(parameters[0].Value);
         }
         #endregion
 

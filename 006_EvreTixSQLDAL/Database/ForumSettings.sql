@@ -1,4 +1,4 @@
--- J02 论坛: 站点设置与事件日志
+-- 论坛: 站点设置与事件日志
 CREATE TABLE [dbo].[ZL_BBS_SiteSettings] (
     [SiteSettingsID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [SiteSettingsXML] ntext NULL,

@@ -1,4 +1,4 @@
--- J04 论坛: 收藏版块, 好友, 短消息, 主题订阅
+-- 论坛: 收藏版块, 好友, 短消息, 主题订阅
 CREATE TABLE [dbo].[ZL_BBS_FavoriteForums] (
     [FavoriteID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [OwnerUserName] nvarchar(50) NULL,

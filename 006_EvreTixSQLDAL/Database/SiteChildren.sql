@@ -1,4 +1,4 @@
--- J23 Site children: child-site registry (ZL_SiteChild) and child-site access credentials (ZL_SitePas;
+-- Site children: child-site registry (ZL_SiteChild) and child-site access credentials (ZL_SitePas;
 -- its procedures are named PR_SitePa_*, SD_SitePas.GetSelectSID reads the table as ZL_SitePas)
 CREATE TABLE [dbo].[ZL_SiteChild] (
     [S_ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
--- J29 Shop: product attribute classes, dealer regions and commission, SMS checks
+-- Shop: product attribute classes, dealer regions and commission, SMS checks
 -- top-level classes have ParentID 0, colour and size classes hang below them
 CREATE TABLE [dbo].[ZL_ComponentClass] (
     [ClassID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
--- J28 Member pages: skins, layout modules, page signs, URL-rewrite rules
+-- Member pages: skins, layout modules, page signs, URL-rewrite rules
 CREATE TABLE [dbo].[ZL_PageSkins] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Stylename] nvarchar(255) NULL,

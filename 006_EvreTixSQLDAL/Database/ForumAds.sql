@@ -1,4 +1,4 @@
--- J05 论坛: 广告, 广告样式, 广告类型, 自定义广告
+-- 论坛: 广告, 广告样式, 广告类型, 自定义广告
 -- AdvStyleID 由调用方给出 (INSERT 写入该列), 故不是自增列
 CREATE TABLE [dbo].[ZL_BBS_AdvStyle] (
     [AdvStyleID] int NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
--- J14 Content tendering: bids on published items and their price/fee records
+-- Content tendering: bids on published items and their price/fee records
 CREATE TABLE [dbo].[ZL_BiddingPlatform] (
     [BiddingPlatformID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [FK_GeneralID] int NOT NULL,

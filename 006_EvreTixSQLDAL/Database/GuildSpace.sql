@@ -1,4 +1,4 @@
--- J09 Game guilds: space settings, decoration items, space templates, skins and skin classes
+-- Game guilds: space settings, decoration items, space templates, skins and skin classes
 CREATE TABLE [dbo].[ZL_Game_Skins] (
     [Sid] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [SName] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J16 WAP forum: boards, posts and replies
+-- WAP forum: boards, posts and replies
 CREATE TABLE [dbo].[ZL_Wap_Forum_Class] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [name] nvarchar(255) NULL,

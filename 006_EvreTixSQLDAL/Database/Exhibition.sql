@@ -1,4 +1,4 @@
--- J24 Online exhibition: booth-hall chat, showcase positions, announcements, booth-hall settings, exhibitors
+-- Online exhibition: booth-hall chat, showcase positions, announcements, booth-hall settings, exhibitors
 CREATE TABLE [dbo].[ZL_DChat] (
     [ChatID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Ctitle] nvarchar(1000) NULL,

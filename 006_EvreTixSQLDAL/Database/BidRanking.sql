@@ -1,4 +1,4 @@
--- J13 Keyword bid-ranking: applications and qualification/price ranks
+-- Keyword bid-ranking: applications and qualification/price ranks
 CREATE TABLE [dbo].[ZL_Bid_Application] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [keyword] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J07 Game guilds: guilds, members, contribution, finance log, offices and office classes, logins, online presence, friends
+-- Game guilds: guilds, members, contribution, finance log, offices and office classes, logins, online presence, friends
 CREATE TABLE [dbo].[ZL_Game_Gh] (
     [Gid] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Gname] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J12 Cattle farm game: configuration, levels, fertilizer, quarterly grass, plots, cattle, player profile
+-- Cattle farm game: configuration, levels, fertilizer, quarterly grass, plots, cattle, player profile
 CREATE TABLE [dbo].[ZL_Bull_Config] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [landconfig] ntext NULL,

@@ -1,4 +1,4 @@
--- J11 Sports guessing: matches, match categories and bets
+-- Sports guessing: matches, match categories and bets
 CREATE TABLE [dbo].[ZL_GuessBet] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [userName] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J20 Personal zone: gifts between members, gift catalogue, polls and poll records
+-- Personal zone: gifts between members, gift catalogue, polls and poll records
 CREATE TABLE [dbo].[ZL_Zone_Gift] (
     [GID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [PID] int NULL,

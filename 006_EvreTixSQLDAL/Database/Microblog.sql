@@ -1,4 +1,4 @@
--- J21 Microblog: categories, comments, posts, member spaces, topics, tags; and the member tables
+-- Microblog: categories, comments, posts, member spaces, topics, tags; and the member tables
 -- the microblog and WAP pages read (ZL_User, ZL_UserBase, ZL_Frient)
 CREATE TABLE [dbo].[ZL_MbClass] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
--- J19 Personal zone: music and music albums, photos and photo albums, videos
+-- Personal zone: music and music albums, photos and photo albums, videos
 CREATE TABLE [dbo].[ZL_Zone_Music] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [MusicName] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J26 Vehicle plate-number selection: numbers on offer and the applicants who took one (ZL_SUser.SNID)
+-- Vehicle plate-number selection: numbers on offer and the applicants who took one (ZL_SUser.SNID)
 CREATE TABLE [dbo].[ZL_SNum] (
     [SNID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Num] nvarchar(255) NULL

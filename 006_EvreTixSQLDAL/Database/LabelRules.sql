@@ -1,4 +1,4 @@
--- J30 Template label rules and plugins
+-- Template label rules and plugins
 CREATE TABLE [dbo].[ZL_LabelJude] (
     [JudeID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Modeltypeinfo] nvarchar(255) NULL,

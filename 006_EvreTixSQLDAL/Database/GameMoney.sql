@@ -1,4 +1,4 @@
--- J10 Game money: merchants (GM_User), game servers (GM_Area) and their game links, recharge orders (GM_Pay),
+-- Game money: merchants (GM_User), game servers (GM_Area) and their game links, recharge orders (GM_Pay),
 -- platform cards, balances, payouts to merchants and the queue of SQL to run on game servers
 CREATE TABLE [dbo].[GM_User] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

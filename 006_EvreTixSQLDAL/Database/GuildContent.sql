@@ -1,4 +1,4 @@
--- J08 Game guilds: guild site columns, announcements, downloads, links, meetings, messages, music, photos, videos, polls and poll records
+-- Game guilds: guild site columns, announcements, downloads, links, meetings, messages, music, photos, videos, polls and poll records
 CREATE TABLE [dbo].[ZL_Game_Column] (
     [CID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ColumnTitle] nvarchar(50) NULL,

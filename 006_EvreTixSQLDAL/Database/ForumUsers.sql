@@ -1,4 +1,4 @@
--- J03 论坛: 角色, 版块权限, 等级, 声望, 用户激活, 在线用户
+-- 论坛: 角色, 版块权限, 等级, 声望, 用户激活, 在线用户
 CREATE TABLE [dbo].[ZL_BBS_Roles] (
     [RoleID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Name] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J01 论坛: 版块分类, 版块, 版块类型, 主题及帖子附属数据
+-- 论坛: 版块分类, 版块, 版块类型, 主题及帖子附属数据
 CREATE TABLE [dbo].[ZL_BBS_Groups] (
     [GroupID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [GroupName] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J06 Game portal: game catalogue, regions (Bourn), feedback types
+-- Game portal: game catalogue, regions (Bourn), feedback types
 CREATE TABLE [dbo].[ZL_Game_Bourn] (
     [BournId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [BournName] nvarchar(255) NULL,

@@ -1,4 +1,4 @@
--- J22 Campus 'Daren' posts: threaded topic entries (pid = parent topic)
+-- Campus 'Daren' posts: threaded topic entries (pid = parent topic)
 CREATE TABLE [dbo].[ZL_School_Daren] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [content] ntext NULL,

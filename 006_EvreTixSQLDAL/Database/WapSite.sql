@@ -1,4 +1,4 @@
--- J15 WAP site: articles, gold records, column tree, novels/videos, home-page layout blocks
+-- WAP site: articles, gold records, column tree, novels/videos, home-page layout blocks
 CREATE TABLE [dbo].[ZL_WapArticle] (
     [A_ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Nodeid] int NULL,

@@ -1,4 +1,4 @@
--- J25 Video rooms and video recruitment: chat users, paid room items, video resumes, room visitors
+-- Video rooms and video recruitment: chat users, paid room items, video resumes, room visitors
 CREATE TABLE [dbo].[ZL_CUser] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [UserName] nvarchar(50) NULL,

@@ -1,4 +1,4 @@
--- J27 Traffic tariff plans: tariff classes and tariff items
+-- Traffic tariff plans: tariff classes and tariff items
 CREATE TABLE [dbo].[ZL_S_FloClass] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ClassName] nvarchar(50) NULL,

@@ -1,4 +1,4 @@
--- J18 Personal zone: blog posts, blog categories, blog replies, status updates
+-- Personal zone: blog posts, blog categories, blog replies, status updates
 CREATE TABLE [dbo].[ZL_Zone_Log] (
     [GID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [GTitle] nvarchar(225) NULL,

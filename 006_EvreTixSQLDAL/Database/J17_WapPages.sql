@@ -1,4 +1,0 @@
--- J17 WAP page generation: B_CreateWap is pure string code and reads no table.
--- B_CreateWapHtml reads ZL_WapArticle (through B_WapArticle, created in J15_WapSite.sql)
--- and ZL_User (through B_User.WapLogUser, created in J21_Microblog.sql); the WapOrder rows
--- it renders come from ZL_WapOrder (J15_WapSite.sql). No table of its own.

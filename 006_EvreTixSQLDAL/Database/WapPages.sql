@@ -1,0 +1,4 @@
+-- WAP page generation: B_CreateWap is pure string code and reads no table.
+-- B_CreateWapHtml reads ZL_WapArticle (through B_WapArticle, created in WapSite.sql)
+-- and ZL_User (through B_User.WapLogUser, created in Microblog.sql); the WapOrder rows
+-- it renders come from ZL_WapOrder (WapSite.sql). No table of its own.

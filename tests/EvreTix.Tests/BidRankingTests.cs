@@ -7,11 +7,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J13_BidRankingTests
+    public class BidRankingTests
     {
         private static readonly Random random = new Random();
 
-        public J13_BidRankingTests(DatabaseFixture fixture)
+        public BidRankingTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J22_CampusPostsTests
+    public class CampusPostsTests
     {
-        public J22_CampusPostsTests(DatabaseFixture fixture)
+        public CampusPostsTests(DatabaseFixture fixture)
         {
         }
 

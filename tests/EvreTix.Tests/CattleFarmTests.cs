@@ -7,11 +7,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J12_CattleFarmTests
+    public class CattleFarmTests
     {
         private static readonly Random random = new Random();
 
-        public J12_CattleFarmTests(DatabaseFixture fixture)
+        public CattleFarmTests(DatabaseFixture fixture)
         {
         }
 

@@ -9,12 +9,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J24_ExhibitionTests
+    public class ExhibitionTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 5, 18, 9, 30, 0);
 
-        public J24_ExhibitionTests(DatabaseFixture fixture)
+        public ExhibitionTests(DatabaseFixture fixture)
         {
         }
 

@@ -9,9 +9,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J05_ForumAdsTests
+    public class ForumAdsTests
     {
-        public J05_ForumAdsTests(DatabaseFixture fixture)
+        public ForumAdsTests(DatabaseFixture fixture)
         {
         }
 

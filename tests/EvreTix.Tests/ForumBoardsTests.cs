@@ -8,9 +8,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J01_ForumBoardsTests
+    public class ForumBoardsTests
     {
-        public J01_ForumBoardsTests(DatabaseFixture fixture)
+        public ForumBoardsTests(DatabaseFixture fixture)
         {
         }
 

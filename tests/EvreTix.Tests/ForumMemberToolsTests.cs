@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J04_ForumMemberToolsTests
+    public class ForumMemberToolsTests
     {
-        public J04_ForumMemberToolsTests(DatabaseFixture fixture)
+        public ForumMemberToolsTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J02_ForumSettingsTests
+    public class ForumSettingsTests
     {
-        public J02_ForumSettingsTests(DatabaseFixture fixture)
+        public ForumSettingsTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J03_ForumUsersTests
+    public class ForumUsersTests
     {
-        public J03_ForumUsersTests(DatabaseFixture fixture)
+        public ForumUsersTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J06_GameCatalogueTests
+    public class GameCatalogueTests
     {
-        public J06_GameCatalogueTests(DatabaseFixture fixture)
+        public GameCatalogueTests(DatabaseFixture fixture)
         {
         }
 

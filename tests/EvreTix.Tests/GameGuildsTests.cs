@@ -9,11 +9,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J07_GameGuildsTests
+    public class GameGuildsTests
     {
         private static readonly DateTime Day = new DateTime(2024, 3, 8, 20, 0, 0);
 
-        public J07_GameGuildsTests(DatabaseFixture fixture)
+        public GameGuildsTests(DatabaseFixture fixture)
         {
         }
 

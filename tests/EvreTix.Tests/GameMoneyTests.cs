@@ -9,11 +9,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J10_GameMoneyTests
+    public class GameMoneyTests
     {
         private static readonly DateTime Day = new DateTime(2024, 7, 20, 15, 0, 0);
 
-        public J10_GameMoneyTests(DatabaseFixture fixture)
+        public GameMoneyTests(DatabaseFixture fixture)
         {
         }
 

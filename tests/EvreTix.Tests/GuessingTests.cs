@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J11_GuessingTests
+    public class GuessingTests
     {
-        public J11_GuessingTests(DatabaseFixture fixture)
+        public GuessingTests(DatabaseFixture fixture)
         {
         }
 

@@ -9,11 +9,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J08_GuildContentTests
+    public class GuildContentTests
     {
         private static readonly DateTime Day = new DateTime(2024, 4, 12, 9, 30, 0);
 
-        public J08_GuildContentTests(DatabaseFixture fixture)
+        public GuildContentTests(DatabaseFixture fixture)
         {
         }
 

@@ -9,11 +9,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J09_GuildSpaceTests
+    public class GuildSpaceTests
     {
         private static readonly DateTime Day = new DateTime(2024, 6, 1, 10, 0, 0);
 
-        public J09_GuildSpaceTests(DatabaseFixture fixture)
+        public GuildSpaceTests(DatabaseFixture fixture)
         {
         }
 

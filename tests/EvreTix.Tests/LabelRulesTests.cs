@@ -9,11 +9,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J30_LabelRulesTests
+    public class LabelRulesTests
     {
         private static readonly Random random = new Random();
 
-        public J30_LabelRulesTests(DatabaseFixture fixture)
+        public LabelRulesTests(DatabaseFixture fixture)
         {
         }
 

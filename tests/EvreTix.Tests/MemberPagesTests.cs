@@ -13,12 +13,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J28_MemberPagesTests
+    public class MemberPagesTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 4, 1, 12, 0, 0);
 
-        public J28_MemberPagesTests(DatabaseFixture fixture)
+        public MemberPagesTests(DatabaseFixture fixture)
         {
         }
 

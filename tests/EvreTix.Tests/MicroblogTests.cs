@@ -17,9 +17,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J21_MicroblogTests : IDisposable
+    public class MicroblogTests : IDisposable
     {
-        public J21_MicroblogTests(DatabaseFixture fixture)
+        public MicroblogTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,12 +7,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J26_PlateNumbersTests
+    public class PlateNumbersTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 3, 8, 10, 0, 0);
 
-        public J26_PlateNumbersTests(DatabaseFixture fixture)
+        public PlateNumbersTests(DatabaseFixture fixture)
         {
         }
 

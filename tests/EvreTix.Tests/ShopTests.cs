@@ -9,12 +9,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J29_ShopTests
+    public class ShopTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 11, 11, 10, 0, 0);
 
-        public J29_ShopTests(DatabaseFixture fixture)
+        public ShopTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J23_SiteChildrenTests
+    public class SiteChildrenTests
     {
-        public J23_SiteChildrenTests(DatabaseFixture fixture)
+        public SiteChildrenTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,11 +7,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J14_TenderingTests
+    public class TenderingTests
     {
         private static readonly Random random = new Random();
 
-        public J14_TenderingTests(DatabaseFixture fixture)
+        public TenderingTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,12 +7,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J27_TrafficPlansTests
+    public class TrafficPlansTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 9, 1, 8, 0, 0);
 
-        public J27_TrafficPlansTests(DatabaseFixture fixture)
+        public TrafficPlansTests(DatabaseFixture fixture)
         {
         }
 

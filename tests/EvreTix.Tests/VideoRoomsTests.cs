@@ -7,12 +7,12 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J25_VideoRoomsTests
+    public class VideoRoomsTests
     {
         private static readonly Random random = new Random();
         private static readonly DateTime day = new DateTime(2024, 7, 2, 20, 15, 0);
 
-        public J25_VideoRoomsTests(DatabaseFixture fixture)
+        public VideoRoomsTests(DatabaseFixture fixture)
         {
         }
 

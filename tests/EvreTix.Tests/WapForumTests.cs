@@ -7,11 +7,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J16_WapForumTests
+    public class WapForumTests
     {
         private static readonly Random random = new Random();
 
-        public J16_WapForumTests(DatabaseFixture fixture)
+        public WapForumTests(DatabaseFixture fixture)
         {
         }
 

@@ -10,11 +10,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J17_WapPagesTests : IDisposable
+    public class WapPagesTests : IDisposable
     {
         private readonly string siteUrl;
 
-        public J17_WapPagesTests(DatabaseFixture fixture)
+        public WapPagesTests(DatabaseFixture fixture)
         {
             siteUrl = SiteConfig.SiteInfo.SiteUrl;
             SiteConfig.SiteInfo.SiteUrl = "http://wap.example.cn/";

@@ -10,11 +10,11 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J15_WapSiteTests
+    public class WapSiteTests
     {
         private static readonly Random random = new Random();
 
-        public J15_WapSiteTests(DatabaseFixture fixture)
+        public WapSiteTests(DatabaseFixture fixture)
         {
         }
 

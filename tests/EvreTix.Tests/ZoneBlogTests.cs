@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J18_ZoneBlogTests
+    public class ZoneBlogTests
     {
-        public J18_ZoneBlogTests(DatabaseFixture fixture)
+        public ZoneBlogTests(DatabaseFixture fixture)
         {
         }
 

@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J20_ZoneGiftsVotesTests
+    public class ZoneGiftsVotesTests
     {
-        public J20_ZoneGiftsVotesTests(DatabaseFixture fixture)
+        public ZoneGiftsVotesTests(DatabaseFixture fixture)
         {
         }
 

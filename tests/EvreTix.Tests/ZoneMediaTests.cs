@@ -7,9 +7,9 @@ using Xunit;
 namespace EvreTix.Tests
 {
     [Collection("Database")]
-    public class J19_ZoneMediaTests
+    public class ZoneMediaTests
     {
-        public J19_ZoneMediaTests(DatabaseFixture fixture)
+        public ZoneMediaTests(DatabaseFixture fixture)
         {
         }
 

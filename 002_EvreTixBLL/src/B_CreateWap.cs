@@ -27,7 +27,7 @@ namespace EvreTix.BLL
             content = Regex.Replace(content, "<p>", "<br />");
             content = Regex.Replace(content, "</p>", "");
             // The closing html tag closes the paragraph and card opened from the title, and then
-            // the deck.
+            // the deck. A page with no title opens neither, so it keeps only the deck's end.
             content = Regex.Replace(content, "</html>", "</p>\n</card>\n</wml>\n");
             content = Regex.Replace(content, "<head>\\n", "");
             content = Regex.Replace(content, "</head>\\n", "");
@@ -39,8 +39,10 @@ namespace EvreTix.BLL
             if (content.IndexOf("<title>") == -1)
             {
                 // With no title, the WML head goes right after the DOCTYPE line written above. It
-                // is found only if that line is present, including its trailing newline.
-                content = Regex.Replace(content, "<!DOCTYPE wml PUBLIC \"-//WAPFORUM//DTD WML 1.1//EN\" \"http://www.wapforum.org/DTD/wml_1.1.xml\">\n", "<!DOCTYPE wml PUBLIC \"-//WAPFORUM//DTD WML 1.1//EN\" \"http://www.wapforum.org/DTD/wml_1.1.xml\">\n<wml>\n<head>\n<meta http-equiv=\"Cache-Control\" content=\"max-age=0\" forua=\"true\"/>\n<meta http-equiv=\"content-type\" content=\"text/vnd.wap.wml;charset=UTF-8\"/>\n</head>\n");
+                // is found only if that line is present, including its trailing newline. The deck
+                // tag written for the html tag, if it follows, is taken into the one written here.
+                content = Regex.Replace(content, "<!DOCTYPE wml PUBLIC \"-//WAPFORUM//DTD WML 1.1//EN\" \"http://www.wapforum.org/DTD/wml_1.1.xml\">\n(\\s*<wml>\n)?", "<!DOCTYPE wml PUBLIC \"-//WAPFORUM//DTD WML 1.1//EN\" \"http://www.wapforum.org/DTD/wml_1.1.xml\">\n<wml>\n<head>\n<meta http-equiv=\"Cache-Control\" content=\"max-age=0\" forua=\"true\"/>\n<meta http-equiv=\"content-type\" content=\"text/vnd.wap.wml;charset=UTF-8\"/>\n</head>\n");
+                content = content.Replace("</p>\n</card>\n</wml>\n", "</wml>\n");
             }
             else
             {
@@ -64,7 +66,7 @@ namespace EvreTix.BLL
             content = Regex.Replace(content, "<tr.*?>", "");
             content = Regex.Replace(content, "</tr>", "");
             content = Regex.Replace(content, "</td>", "");
-            content = Regex.Replace(content, "<td>.*?", "");
+            content = Regex.Replace(content, "<td.*?>", "");
             content = Regex.Replace(content, "<th.*?>", "");
             content = Regex.Replace(content, "</th>", "");
 
@@ -72,10 +74,10 @@ namespace EvreTix.BLL
             // trim each line.
             content = Regex.Replace(content, "<br s*/?/>", "<br />\n");
 
-            // "[^%]*" is greedy, so it runs to the last closing iframe tag unless a percent sign
-            // comes first.
-            content = Regex.Replace(content, "<iframe[^%]*</iframe>", "");
-            content = Regex.Replace(content, "<script[^%]*</script>", "");
+            // "[^%]*?" stops at the first closing tag, so the content between two iframes stays;
+            // a percent sign ends the match early.
+            content = Regex.Replace(content, "<iframe[^%]*?</iframe>", "");
+            content = Regex.Replace(content, "<script[^%]*?</script>", "");
 
 
             content = Regex.Replace(content, "<td.*?>", "<td>");
@@ -111,13 +113,15 @@ namespace EvreTix.BLL
                 MatchCollection matches = Regex.Matches(ImgUrlstr, regexstr, RegexOptions.IgnoreCase);
                 string ImgUrl = "";
                 string ImgAlt = "";
+                // The attributes may come in either order; src is the one that starts with "src=".
+                int src = matches.Count > 1 && matches[1].ToString().StartsWith("src=", StringComparison.OrdinalIgnoreCase) ? 1 : 0;
                 if (matches.Count > 0)
                 {
-                    ImgUrl = matches[0].ToString().Replace("src=", "").TrimEnd();//"src=/upfiles/image/2012/3/5/201235172223.jpg" 
+                    ImgUrl = matches[src].ToString().Replace("src=", "").TrimEnd();//"src=/upfiles/image/2012/3/5/201235172223.jpg" 
                 }
                 if (matches.Count > 1)
                 {
-                    ImgAlt = matches[1].ToString().Replace("alt=", "").TrimEnd();//"alt=" 
+                    ImgAlt = matches[1 - src].ToString().Replace("alt=", "").TrimEnd();//"alt=" 
                 }
                 string strreplace = "{{img src=\"" + ImgUrl + "\" alt=\"" + ImgAlt + "\" /}}";
                 // string.Replace changes every identical copy of the tag at once. A later match of

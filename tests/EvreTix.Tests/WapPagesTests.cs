@@ -38,6 +38,12 @@ namespace EvreTix.Tests
 
             string list = new B_CreateWap().html2wml("<body><table><tr><td>栏目</td></tr></table></body>");
             Assert.Equal("<br />\n栏目\n", list);
+
+            string untitled = new B_CreateWap().html2wml("<!DOCTYPE html>\n<html>\n<body>\n<iframe src=\"a\"></iframe>甲<iframe src=\"b\"></iframe>\n"
+                + "<table><tr><td class=\"c\">乙</td></tr></table>\n<img alt=\"图\" src=\"/p.gif\">\n</body>\n</html>\n");
+            Assert.Equal("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!DOCTYPE wml PUBLIC \"-//WAPFORUM//DTD WML 1.1//EN\" \"http://www.wapforum.org/DTD/wml_1.1.xml\">\n<wml>\n<head>\n"
+                + "<meta http-equiv=\"Cache-Control\" content=\"max-age=0\" forua=\"true\"/>\n<meta http-equiv=\"content-type\" content=\"text/vnd.wap.wml;charset=UTF-8\"/>\n</head>\n"
+                + "甲<br />\n乙<img src=\"/p.gif\" alt=\"图\" /></wml>\n", untitled);
         }
 
         [Fact]

@@ -79,8 +79,8 @@ namespace EvreTix.SQLDAL
         /// </summary>
         public DataTable Select_All(int ForumID)
         {
-            // Rows with ThreadTop=1 are excluded through the subquery.
-            string strSql = "SELECT * FROM ZL_BBS_Threads where ThreadTop not in (select ThreadTop from ZL_BBS_Threads where ThreadTop=1) order by PostTime desc";
+            // The board's rows; rows with ThreadTop=1 are excluded through the subquery.
+            string strSql = "SELECT * FROM ZL_BBS_Threads where ForumID=@ForumID and ThreadTop not in (select ThreadTop from ZL_BBS_Threads where ThreadTop=1) order by PostTime desc";
             SqlParameter[] prams = { new SqlParameter("@ForumID", SqlDbType.Int, 4) };
             prams[0].Value = ForumID;
             return PlugHelper.ExecuteTable(CommandType.Text, strSql, prams);

@@ -121,6 +121,10 @@ namespace EvreTix.Tests
             Assert.Equal("如何安装(已解决)", threads.GetSelect(t1).Topic);
 
             // counts and pages leave out sticky threads; each type filters its own way
+            threads.GetInsert(Thread(new B_BBS_Forums().GetInsert(Board(0, -1, "另一版", 0)), "别处的帖", "其他", 0, 0));
+            DataTable board = threads.Select_All(forum);
+            Assert.Equal(2, board.Rows.Count);
+            Assert.Equal(t1, Convert.ToInt32(board.Rows[0]["ThreadID"]));
             Assert.Equal(2, threads.SelectCount(forum));
             Assert.Equal(2, threads.SelectCount(forum, null));
             Assert.Equal(1, threads.SelectCount(forum, "安装"));

@@ -61,9 +61,8 @@ namespace EvreTix.BLL
                     // Every grouped VID is collected, not only the top one.
                     StringHelper.AppendString(strB, dt.Rows[i]["VID"].ToString());
                 }
-                // The order argument is empty, so the count ordering above does not carry into the
-                // result.
-                return dal.SelectWhere(" * ", " VID in (" + strB + ")", "");
+                // The votes come back in the same order, the most-voted first.
+                return dal.SelectWhere(" * ", " VID in (" + strB + ")", "(select count(VID) from [dbo].[ZL_Zone_VoteRecord] r where r.VID=ZL_Zone_Vote.VID) desc");
             } return null;
         }
 

@@ -81,7 +81,10 @@ namespace EvreTix.Tests
             Assert.True(records.GetUpdate(record));
             Assert.Equal(2, records.GetVoteRecordByVid(colour, 3).Rows.Count);
 
+            records.GetInsert(new M_Zone_VoteRecord { UserID = uid + 3, VID = food, RID = 2, AddTime = new DateTime(2024, 6, 3, 0, 0, 0), RContent = "粤菜" });
+            records.GetInsert(new M_Zone_VoteRecord { UserID = uid + 4, VID = food, RID = 2, AddTime = new DateTime(2024, 6, 3, 0, 0, 0), RContent = "粤菜" });
             DataTable withRecords = votes.GetMaxVote();
+            Assert.Equal(food, Convert.ToInt32(withRecords.Rows[0]["VID"]));
             Assert.Single(withRecords.Select("VID=" + colour));
             Assert.Single(withRecords.Select("VID=" + food));
             Assert.Empty(withRecords.Select("VID=" + empty));

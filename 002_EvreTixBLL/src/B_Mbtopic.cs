@@ -277,8 +277,8 @@ namespace EvreTix.BLL
                     string Cons;
                     int uid = this.GetUserIDbyUserName(msmm.Inputer);
                     Cons = "<div style=\"border:1px solid #999;margin-left:5px;width:100%; padding:5px;float:left\"> <ul class=\"ullist\" style=\"margin-top:3px\">" +
-                        "<li  style=\"width:100%; float:left\"><a href=\"/t/UserInfo/info_MyWeibo.aspx?uid=" + uid + "\">" + msmm.Inputer + "</a>：&nbsp;&nbsp;" + msmm.Content + "</li><li style=\"margin-top: 10px; float:left\">" +
-                        "<div >" + this.GetData(msmm.CreateTime.ToString()) + "  来自" + GetSendType(msmm.SendType.ToString()) + "&nbsp;<a href='javascript:void(0)' onclick=\"OaddCon('转发 " + msmm.Inputer + ":" + msmm.Content + "','" + msmm.id + "','','1','" + msm.id + "')\" style=\"color: #39F\">" +
+                        "<li  style=\"width:100%; float:left\"><a href=\"/t/UserInfo/info_MyWeibo.aspx?uid=" + uid + "\">" + msmm.Inputer + "</a>：&nbsp;&nbsp;" + System.Web.HttpUtility.HtmlEncode(msmm.Content) + "</li><li style=\"margin-top: 10px; float:left\">" +
+                        "<div >" + this.GetData(msmm.CreateTime.ToString()) + "  来自" + GetSendType(msmm.SendType.ToString()) + "&nbsp;<a href='javascript:void(0)' onclick=\"OaddCon('转发 " + msmm.Inputer + ":" + System.Web.HttpUtility.HtmlAttributeEncode(System.Web.HttpUtility.JavaScriptStringEncode(msmm.Content)) + "','" + msmm.id + "','','1','" + msm.id + "')\" style=\"color: #39F\">" +
                         " 原文转发</a>(<a href='/t/ShowMicrob.aspx?id=" + msmm.id + "'>" + msmm.Sendto.ToString() + "</a>)&nbsp;&nbsp;<a href='javascript:void(0)' style=\"color: #39F\" onclick=\"OaddCon('对" + msmm.Inputer + "说：','" + msmm.id + "','','3','" + msm.id + "')\">" +
                         " 原文评论</a>(<a href='/t/Comment.aspx?Id=" + msmm.id + "'>" + msmm.Comment + "</a>)</div>";
                     if (!string.IsNullOrEmpty(msmm.ImgUrl))

@@ -126,6 +126,10 @@ namespace EvreTix.Tests
             Assert.Contains("<a href=\"/t/UserInfo/info_MyWeibo.aspx?uid=" + alice + "\">阿丽" + tag + "</a>", box);
             Assert.Contains("OaddCon('转发 阿丽" + tag + ":", box);
             Assert.Equal("", topics.GetNewBroads(original.ToString()));
+            int marked = Post("阿丽" + tag, alice, "<b>粗</b>'引'", 0, 0);
+            box = topics.GetNewBroads(Post("路人", 0, "转", marked, 1).ToString());
+            Assert.Contains("：&nbsp;&nbsp;&lt;b&gt;粗&lt;/b&gt;&#39;引&#39;</li>", box);
+            Assert.DoesNotContain("<b>", box);
             Assert.Equal("3/5 14:7", topics.GetData("2023-03-05 14:07:00"));
         }
 

@@ -251,13 +251,16 @@ namespace EvreTix.SQLDAL
             return SqlHelper.ExecuteTable(CommandType.Text, strSql, parameters);
         }
         /// <summary>
-        /// The type argument is not used; this returns every line of the order without the product
-        /// join.
+        /// Returns the order's lines of the given type, without the product join.
         /// </summary>
         public DataTable GetCartProOrderID(int Orderid, int type)
         {
-            string strSql = "select * from ZL_CartPro where Orderlistid = " + Orderid + " order by(id) desc";
-            return SqlHelper.ExecuteTable(CommandType.Text, strSql);
+            string strSql = "select * from ZL_CartPro where Orderlistid = " + Orderid + " and type=@type order by(id) desc";
+            SqlParameter[] parameters ={
+									 new SqlParameter("@type",SqlDbType.Int,4),
+									 };
+            parameters[0].Value = type;
+            return SqlHelper.ExecuteTable(CommandType.Text, strSql, parameters);
         }
         #endregion
         public bool Upsended(int ID)
@@ -323,15 +326,14 @@ namespace EvreTix.SQLDAL
         /// </summary>
         /// <param name="m_CartPros">购物车商品实体类</param>
         /// <returns></returns>
-        public int GetSumAllMoney(M_CartPros m_CartPros)
+        public double GetSumAllMoney(M_CartPros m_CartPros)
         {
             // Only @cartid is read by the query; the other parameters from GetParameters are sent
             // but ignored. With no matching rows SUM yields NULL, which ISNULL turns into 0.
             string strSql = "SELECT ISNULL(SUM(ALLMONEY),0) FROM ZL_CARTPRO where CartID=@cartid";
             SqlParameter[] parameters = GetParameters(m_CartPros);
-            // The money sum is truncated to an integer, so 12.75 becomes 12, or 13 under Convert's
-            // rounding of decimal input, depending on the type the scalar comes back as.
-            return Convert.ToInt32(SqlHelper.ExecuteScalar(CommandType.Text, strSql, parameters));
+            // The money sum keeps its fractional part, like AllMoney itself.
+            return Convert.ToDouble(SqlHelper.ExecuteScalar(CommandType.Text, strSql, parameters));
         }
     }
 }

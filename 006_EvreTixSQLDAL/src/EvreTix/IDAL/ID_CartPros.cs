@@ -30,6 +30,6 @@ namespace EvreTix.IDAL
         DataTable GetCartProOrderIDW(int Orderid, string userName);
         DataTable GetCartProOrderIDW(int Orderid, int type);
         bool DeleteByPreID(int CartProId);
-        int GetSumAllMoney(M_CartPros m_CartPros);
+        double GetSumAllMoney(M_CartPros m_CartPros);
     }
 }
